@@ -1,0 +1,7 @@
+namespace Syrodor.Core.Events
+{
+	public class CourseHistoryUpdatedEvent : EmptySenderEvent
+	{
+    	public CourseHistoryUpdatedEvent() {}
+	}
+}

@@ -1,0 +1,11 @@
+using Syrodor.Core.Models;
+
+namespace Syrodor.Core.Events
+{
+    /// <summary>
+    /// Carries no data; the message type alone selects the screen.
+    /// </summary>
+    public class ShowContactEvent : EmptySenderEvent
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Syrodor.Core.Events
+{
+	public class SyncStartedEvent : EmptySenderEvent
+	{
+    	public SyncStartedEvent() {}
+	}
+}

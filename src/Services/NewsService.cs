@@ -1,0 +1,39 @@
+using Android.App;
+using Android.Content;
+using Syrodor.Core.Sync;
+
+namespace Syrodor.Services
+{
+    [Service]
+    public class NewsService : Service
+    {
+        public NewsService()
+        {
+        }
+
+        /// <summary>
+        /// Downloads the latest news first, then uploads through the same connection; started and
+        /// not awaited by OnStartCommand.
+        /// </summary>
+        async void GetLatestNews()
+        {
+            var connection = this.GetSqlLiteConnection();
+            var news = new NewsSync(connection);
+
+            await news.GetLatestAsync();
+            await news.UploadAsync();
+        }
+
+        public override Android.OS.IBinder OnBind(Intent intent)
+        {
+            return null;
+        }
+
+        public override StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId)
+        {
+            // Each start command runs a new sync, so repeated starts can overlap.
+            GetLatestNews();
+            return StartCommandResult.NotSticky;
+        }
+    }
+}
