@@ -9,7 +9,6 @@ using Android.Util;
 using Android.Views;
 using Android.Webkit;
 using Android.Widget;
-using Syrodor.Core.Services;
 using TinyMessenger;
 using Com.Flurry.Android;
 

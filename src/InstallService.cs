@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content;
 using Syrodor.Core;
 using Syrodor.Core.Events;
-using Syrodor.Core.Extensions;
 using Syrodor.Core.Installers;
 using Syrodor.Core.Stores;
 using Syrodor.Services;

@@ -10,6 +10,7 @@ using Syrodor.Core.Models;
 using Syrodor.Core.Parsers;
 using Syrodor.Core.Requests;
 using Syrodor.Core.Stores;
+using Syrodor.Core.Sync;
 using SQLite;
 
 namespace Syrodor
@@ -111,11 +112,12 @@ namespace Syrodor
                 stream = await GetStream(request);
                 var session = await Parse(stream);
 
-                // User and session are saved before the success events, so subscribers that read
-                // the database see the new session.
-                using (var db = this.GetSqlLiteConnection())
+                // User and session are saved, and the user's data synced, before the success events,
+                // so subscribers that read the database see the new session and its courses.
+                using (var db = Database.Open())
                 {
                     await SaveSession(db, session);
+                    await new UserDataSync(db, session).ExecuteAsync();
 
                     PublishCoursesUpdatedEvent();
                     PublishSuccessfulLoginEvent(session);

@@ -334,6 +334,8 @@ namespace Syrodor
 
 		void Error (ErrorEvent ev)
 		{
+			// The failed step published no finished event, so its progress dialog ends here.
+			HideProgress ();
 			Alert ("Error", ev.Error.Message);
 		}
 
@@ -379,8 +381,8 @@ namespace Syrodor
 		public async void ResumeSession()
 		{
 			var store = new SessionStore ();
-			var session = await store.GetAsync ();
-			if (session == null) {
+			var session = await store.FindCurrentAsync ();
+			if (!session.IsLoggedIn) {
 				Log.Debug ("Session", "no session");
 			} else {
                 Log.Debug("Session", "session, login?");

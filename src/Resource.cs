@@ -62,6 +62,9 @@ namespace Syrodor {
             // aapt resource value: 0x7f0c0002
             public const int sign_in_types = 2131492866;
             
+            // aapt resource value: 0x7f0c0003
+            public const int signin_type_names = 2131492867;
+            
             static Array()
             {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -288,6 +291,9 @@ namespace Syrodor {
             // aapt resource value: 0x7f010021
             public const int listPreferredItemPaddingRight = 2130772001;
             
+            // aapt resource value: 0x7f010083
+            public const int listViewStyle = 2130772099;
+            
             // aapt resource value: 0x7f010080
             public const int locked = 2130772096;
             
@@ -512,6 +518,12 @@ namespace Syrodor {
         public class Color
         {
             
+            // aapt resource value: 0x7f090027
+            public const int AnsweredTextColor = 2131296295;
+            
+            // aapt resource value: 0x7f090028
+            public const int UnansweredTextColor = 2131296296;
+            
             // aapt resource value: 0x7f090024
             public const int abc_search_url_text_holo = 2131296292;
             
@@ -527,6 +539,12 @@ namespace Syrodor {
             // aapt resource value: 0x7f090014
             public const int accent = 2131296276;
             
+            // aapt resource value: 0x7f090029
+            public const int action_bar_blue = 2131296297;
+            
+            // aapt resource value: 0x7f09002a
+            public const int actionbar_blue = 2131296298;
+            
             // aapt resource value: 0x7f09000d
             public const int background_color = 2131296269;
             
@@ -541,6 +559,9 @@ namespace Syrodor {
             
             // aapt resource value: 0x7f09001c
             public const int bg_menu_item_unlocked = 2131296284;
+            
+            // aapt resource value: 0x7f09002b
+            public const int cl_toolbar_background = 2131296299;
             
             // aapt resource value: 0x7f09000c
             public const int common_action_bar_splitter = 2131296268;
@@ -584,6 +605,9 @@ namespace Syrodor {
             // aapt resource value: 0x7f090017
             public const int divider_color = 2131296279;
             
+            // aapt resource value: 0x7f09002c
+            public const int gold = 2131296300;
+            
             // aapt resource value: 0x7f090022
             public const int ic_menu_item_locked = 2131296290;
             
@@ -605,6 +629,15 @@ namespace Syrodor {
             // aapt resource value: 0x7f090015
             public const int menu_version_number_font = 2131296277;
             
+            // aapt resource value: 0x7f09002d
+            public const int navigation_drawer_background = 2131296301;
+            
+            // aapt resource value: 0x7f09002e
+            public const int question_row_correct = 2131296302;
+            
+            // aapt resource value: 0x7f09002f
+            public const int question_row_incorrect = 2131296303;
+            
             // aapt resource value: 0x7f09000f
             public const int syrodor_blue = 2131296271;
             
@@ -625,6 +658,9 @@ namespace Syrodor {
             
             // aapt resource value: 0x7f09001b
             public const int qotd_unanswered_text_color = 2131296283;
+            
+            // aapt resource value: 0x7f090030
+            public const int tab_free_course = 2131296304;
             
             // aapt resource value: 0x7f090016
             public const int white = 2131296278;
@@ -1081,14 +1117,47 @@ namespace Syrodor {
             // aapt resource value: 0x7f020076
             public const int contact_map = 2130837622;
             
+            // aapt resource value: 0x7f0200a0
+            public const int default_video_image = 2130837664;
+            
+            // aapt resource value: 0x7f0200a1
+            public const int drawer_item_pressed = 2130837665;
+            
             // aapt resource value: 0x7f020077
             public const int drawer_shadow = 2130837623;
             
             // aapt resource value: 0x7f020078
             public const int featured_image_overlay = 2130837624;
             
+            // aapt resource value: 0x7f0200a2
+            public const int ic_aboutorea = 2130837666;
+            
+            // aapt resource value: 0x7f0200a3
+            public const int ic_contact = 2130837667;
+            
+            // aapt resource value: 0x7f0200a4
+            public const int ic_coursesfile = 2130837668;
+            
             // aapt resource value: 0x7f020079
             public const int ic_drawer = 2130837625;
+            
+            // aapt resource value: 0x7f0200a5
+            public const int ic_events = 2130837669;
+            
+            // aapt resource value: 0x7f0200a6
+            public const int ic_lock = 2130837670;
+            
+            // aapt resource value: 0x7f0200a7
+            public const int ic_member_savings_logo = 2130837671;
+            
+            // aapt resource value: 0x7f0200a8
+            public const int ic_menu_moreview = 2130837672;
+            
+            // aapt resource value: 0x7f0200a9
+            public const int ic_myportfolio = 2130837673;
+            
+            // aapt resource value: 0x7f0200aa
+            public const int ic_news = 2130837674;
             
             // aapt resource value: 0x7f02007a
             public const int ic_plusone_medium_off_client = 2130837626;
@@ -1102,8 +1171,20 @@ namespace Syrodor {
             // aapt resource value: 0x7f02007d
             public const int ic_plusone_tall_off_client = 2130837629;
             
+            // aapt resource value: 0x7f0200ab
+            public const int ic_questions = 2130837675;
+            
+            // aapt resource value: 0x7f0200ac
+            public const int ic_savings = 2130837676;
+            
+            // aapt resource value: 0x7f0200ad
+            public const int ic_video = 2130837677;
+            
             // aapt resource value: 0x7f02007e
             public const int icon = 2130837630;
+            
+            // aapt resource value: 0x7f0200ae
+            public const int list_selector = 2130837678;
             
             // aapt resource value: 0x7f02007f
             public const int menu_about_btn = 2130837631;
@@ -1119,6 +1200,9 @@ namespace Syrodor {
             
             // aapt resource value: 0x7f020083
             public const int menu_locked_indicator = 2130837635;
+            
+            // aapt resource value: 0x7f0200af
+            public const int menu_logo = 2130837679;
             
             // aapt resource value: 0x7f020084
             public const int menu_myportfolio_btn = 2130837636;
@@ -1189,6 +1273,9 @@ namespace Syrodor {
             // aapt resource value: 0x7f02009a
             public const int mr_ic_media_route_on_holo_light = 2130837658;
             
+            // aapt resource value: 0x7f0200b0
+            public const int question_row = 2130837680;
+            
             // aapt resource value: 0x7f02009b
             public const int syrodor_download = 2130837659;
             
@@ -1217,11 +1304,62 @@ namespace Syrodor {
         public class Id
         {
             
+            // aapt resource value: 0x7f070093
+            public const int AnswerText = 2131165331;
+            
             // aapt resource value: 0x7f070040
             public const int ContentFrame = 2131165248;
             
+            // aapt resource value: 0x7f070094
+            public const int Correct = 2131165332;
+            
             // aapt resource value: 0x7f07003f
             public const int Drawer = 2131165247;
+            
+            // aapt resource value: 0x7f070095
+            public const int Duration = 2131165333;
+            
+            // aapt resource value: 0x7f070096
+            public const int EditRecoDate = 2131165334;
+            
+            // aapt resource value: 0x7f070097
+            public const int Incorrect = 2131165335;
+            
+            // aapt resource value: 0x7f070098
+            public const int LblCity = 2131165336;
+            
+            // aapt resource value: 0x7f070099
+            public const int LblCost = 2131165337;
+            
+            // aapt resource value: 0x7f07009a
+            public const int LblCourseDate = 2131165338;
+            
+            // aapt resource value: 0x7f07009b
+            public const int LblCourseType = 2131165339;
+            
+            // aapt resource value: 0x7f07009c
+            public const int LblDuration = 2131165340;
+            
+            // aapt resource value: 0x7f07009d
+            public const int LblExamDate = 2131165341;
+            
+            // aapt resource value: 0x7f07009e
+            public const int LblExamLocation = 2131165342;
+            
+            // aapt resource value: 0x7f07009f
+            public const int LblExamVenue = 2131165343;
+            
+            // aapt resource value: 0x7f0700a0
+            public const int LblLocation = 2131165344;
+            
+            // aapt resource value: 0x7f0700a1
+            public const int LblOrganiser = 2131165345;
+            
+            // aapt resource value: 0x7f0700a2
+            public const int LblVenue = 2131165346;
+            
+            // aapt resource value: 0x7f0700a3
+            public const int Letter = 2131165347;
             
             // aapt resource value: 0x7f070041
             public const int Menu = 2131165249;
@@ -1229,11 +1367,89 @@ namespace Syrodor {
             // aapt resource value: 0x7f07006c
             public const int NewsItems = 2131165292;
             
+            // aapt resource value: 0x7f0700a4
+            public const int RecoDate = 2131165348;
+            
+            // aapt resource value: 0x7f0700a5
+            public const int RecoDateLabel = 2131165349;
+            
             // aapt resource value: 0x7f070091
             public const int Refresh = 2131165329;
             
+            // aapt resource value: 0x7f0700a6
+            public const int Row = 2131165350;
+            
+            // aapt resource value: 0x7f0700a7
+            public const int SignInButton = 2131165351;
+            
+            // aapt resource value: 0x7f0700a8
+            public const int SignedInAs = 2131165352;
+            
+            // aapt resource value: 0x7f0700a9
+            public const int Thumbnail = 2131165353;
+            
+            // aapt resource value: 0x7f0700aa
+            public const int Title = 2131165354;
+            
+            // aapt resource value: 0x7f0700ab
+            public const int TotalCreditDescription = 2131165355;
+            
+            // aapt resource value: 0x7f0700ac
+            public const int TotalCreditText = 2131165356;
+            
+            // aapt resource value: 0x7f0700ad
+            public const int TxtContact = 2131165357;
+            
+            // aapt resource value: 0x7f0700ae
+            public const int TxtCost = 2131165358;
+            
+            // aapt resource value: 0x7f0700af
+            public const int TxtCourseDate = 2131165359;
+            
+            // aapt resource value: 0x7f0700b0
+            public const int TxtCourseName = 2131165360;
+            
+            // aapt resource value: 0x7f0700b1
+            public const int TxtCourseSummary = 2131165361;
+            
+            // aapt resource value: 0x7f0700b2
+            public const int TxtCourseType = 2131165362;
+            
+            // aapt resource value: 0x7f0700b3
+            public const int TxtDuration = 2131165363;
+            
+            // aapt resource value: 0x7f0700b4
+            public const int TxtExamCity = 2131165364;
+            
+            // aapt resource value: 0x7f0700b5
+            public const int TxtExamDate = 2131165365;
+            
+            // aapt resource value: 0x7f0700b6
+            public const int TxtExamLocation = 2131165366;
+            
+            // aapt resource value: 0x7f0700b7
+            public const int TxtExamVenue = 2131165367;
+            
+            // aapt resource value: 0x7f0700b8
+            public const int TxtLocation = 2131165368;
+            
+            // aapt resource value: 0x7f0700b9
+            public const int TxtOrganiser = 2131165369;
+            
+            // aapt resource value: 0x7f0700ba
+            public const int TxtScheduleTime = 2131165370;
+            
+            // aapt resource value: 0x7f0700bb
+            public const int TxtVenue = 2131165371;
+            
             // aapt resource value: 0x7f070045
             public const int VideoList = 2131165253;
+            
+            // aapt resource value: 0x7f0700bc
+            public const int ViewCount = 2131165372;
+            
+            // aapt resource value: 0x7f0700bd
+            public const int about_syrodor_college = 2131165373;
             
             // aapt resource value: 0x7f07006e
             public const int about_syrodor_real_estate_college = 2131165294;
@@ -1283,17 +1499,32 @@ namespace Syrodor {
             // aapt resource value: 0x7f070011
             public const int beginning = 2131165201;
             
+            // aapt resource value: 0x7f0700be
+            public const int board_spinner = 2131165374;
+            
             // aapt resource value: 0x7f070042
             public const int body = 2131165250;
             
             // aapt resource value: 0x7f070030
             public const int checkbox = 2131165232;
             
+            // aapt resource value: 0x7f0700bf
+            public const int choice_text = 2131165375;
+            
+            // aapt resource value: 0x7f0700c0
+            public const int choices = 2131165376;
+            
             // aapt resource value: 0x7f07000d
             public const int collapseActionView = 2131165197;
             
             // aapt resource value: 0x7f070044
             public const int content = 2131165252;
+            
+            // aapt resource value: 0x7f0700c1
+            public const int content_body = 2131165377;
+            
+            // aapt resource value: 0x7f0700c2
+            public const int content_frame = 2131165378;
             
             // aapt resource value: 0x7f07007e
             public const int correct = 2131165310;
@@ -1321,6 +1552,12 @@ namespace Syrodor {
             
             // aapt resource value: 0x7f07004d
             public const int course_location_label = 2131165261;
+            
+            // aapt resource value: 0x7f0700c3
+            public const int course_name_text = 2131165379;
+            
+            // aapt resource value: 0x7f0700c4
+            public const int course_status_text = 2131165380;
             
             // aapt resource value: 0x7f070052
             public const int course_time = 2131165266;
@@ -1360,6 +1597,9 @@ namespace Syrodor {
             
             // aapt resource value: 0x7f070043
             public const int download_syrodor_college_button = 2131165251;
+            
+            // aapt resource value: 0x7f0700c5
+            public const int drawer_main = 2131165381;
             
             // aapt resource value: 0x7f07000f
             public const int dropdown = 2131165199;
@@ -1448,6 +1688,9 @@ namespace Syrodor {
             // aapt resource value: 0x7f070047
             public const int map = 2131165255;
             
+            // aapt resource value: 0x7f0700c6
+            public const int mapView = 2131165382;
+            
             // aapt resource value: 0x7f070046
             public const int map_container = 2131165254;
             
@@ -1456,6 +1699,9 @@ namespace Syrodor {
             
             // aapt resource value: 0x7f070084
             public const int mark_label = 2131165316;
+            
+            // aapt resource value: 0x7f0700c7
+            public const int mark_text = 2131165383;
             
             // aapt resource value: 0x7f07007a
             public const int media_route_control_frame = 2131165306;
@@ -1472,6 +1718,9 @@ namespace Syrodor {
             // aapt resource value: 0x7f070079
             public const int media_route_volume_slider = 2131165305;
             
+            // aapt resource value: 0x7f0700c8
+            public const int menu_fragment = 2131165384;
+            
             // aapt resource value: 0x7f070069
             public const int menu_items = 2131165289;
             
@@ -1481,11 +1730,26 @@ namespace Syrodor {
             // aapt resource value: 0x7f07006d
             public const int my_portfolio_lite = 2131165293;
             
+            // aapt resource value: 0x7f0700c9
+            public const int my_portfolio_lite_link = 2131165385;
+            
             // aapt resource value: 0x7f070081
             public const int name = 2131165313;
             
             // aapt resource value: 0x7f070009
             public const int never = 2131165193;
+            
+            // aapt resource value: 0x7f0700ca
+            public const int news_article_body = 2131165386;
+            
+            // aapt resource value: 0x7f0700cb
+            public const int news_article_image = 2131165387;
+            
+            // aapt resource value: 0x7f0700cc
+            public const int news_date = 2131165388;
+            
+            // aapt resource value: 0x7f0700cd
+            public const int news_title = 2131165389;
             
             // aapt resource value: 0x7f070070
             public const int node_list = 2131165296;
@@ -1501,6 +1765,9 @@ namespace Syrodor {
             
             // aapt resource value: 0x7f07006a
             public const int portfolio_menu_items = 2131165290;
+            
+            // aapt resource value: 0x7f0700ce
+            public const int practice_filter_item_text = 2131165390;
             
             // aapt resource value: 0x7f070018
             public const int progress_circular = 2131165208;
@@ -1523,6 +1790,9 @@ namespace Syrodor {
             // aapt resource value: 0x7f070072
             public const int question_text = 2131165298;
             
+            // aapt resource value: 0x7f0700cf
+            public const int questions_list = 2131165391;
+            
             // aapt resource value: 0x7f070032
             public const int radio = 2131165234;
             
@@ -1537,6 +1807,12 @@ namespace Syrodor {
             
             // aapt resource value: 0x7f07001a
             public const int satellite = 2131165210;
+            
+            // aapt resource value: 0x7f0700d0
+            public const int savings_contents = 2131165392;
+            
+            // aapt resource value: 0x7f0700d1
+            public const int savings_logo = 2131165393;
             
             // aapt resource value: 0x7f070035
             public const int search_badge = 2131165237;
@@ -1574,6 +1850,9 @@ namespace Syrodor {
             // aapt resource value: 0x7f070092
             public const int share = 2131165330;
             
+            // aapt resource value: 0x7f0700d2
+            public const int shareButton = 2131165394;
+            
             // aapt resource value: 0x7f070031
             public const int shortcut = 2131165233;
             
@@ -1600,6 +1879,9 @@ namespace Syrodor {
             
             // aapt resource value: 0x7f070082
             public const int start_date = 2131165314;
+            
+            // aapt resource value: 0x7f0700d3
+            public const int start_date_text = 2131165395;
             
             // aapt resource value: 0x7f070085
             public const int status = 2131165317;
@@ -1690,6 +1972,45 @@ namespace Syrodor {
         public class Layout
         {
             
+            // aapt resource value: 0x7f030047
+            public const int ForumQuestionFragment = 2130903111;
+            
+            // aapt resource value: 0x7f030048
+            public const int ForumSectionFragment = 2130903112;
+            
+            // aapt resource value: 0x7f030049
+            public const int MainMenuHeader = 2130903113;
+            
+            // aapt resource value: 0x7f03004a
+            public const int MenuItem = 2130903114;
+            
+            // aapt resource value: 0x7f03004b
+            public const int QuestionView = 2130903115;
+            
+            // aapt resource value: 0x7f03004c
+            public const int Savings_Detail = 2130903116;
+            
+            // aapt resource value: 0x7f03004d
+            public const int Savings_List = 2130903117;
+            
+            // aapt resource value: 0x7f03004e
+            public const int Savings_List_Item = 2130903118;
+            
+            // aapt resource value: 0x7f03004f
+            public const int SplashFragment = 2130903119;
+            
+            // aapt resource value: 0x7f030050
+            public const int SyrodorPedia = 2130903120;
+            
+            // aapt resource value: 0x7f030051
+            public const int SyrodorPediaList = 2130903121;
+            
+            // aapt resource value: 0x7f030052
+            public const int VideoList = 2130903122;
+            
+            // aapt resource value: 0x7f030053
+            public const int VideoListItem = 2130903123;
+            
             // aapt resource value: 0x7f030000
             public const int abc_action_bar_decor = 2130903040;
             
@@ -1765,6 +2086,33 @@ namespace Syrodor {
             // aapt resource value: 0x7f030018
             public const int activity_splash = 2130903064;
             
+            // aapt resource value: 0x7f030054
+            public const int clause_list = 2130903124;
+            
+            // aapt resource value: 0x7f030055
+            public const int clause_view = 2130903125;
+            
+            // aapt resource value: 0x7f030056
+            public const int course_detail_fragment = 2130903126;
+            
+            // aapt resource value: 0x7f030057
+            public const int course_list_fragment = 2130903127;
+            
+            // aapt resource value: 0x7f030058
+            public const int course_list_header_view = 2130903128;
+            
+            // aapt resource value: 0x7f030059
+            public const int course_list_row = 2130903129;
+            
+            // aapt resource value: 0x7f03005a
+            public const int course_summary_list = 2130903130;
+            
+            // aapt resource value: 0x7f03005b
+            public const int forum_row_heading = 2130903131;
+            
+            // aapt resource value: 0x7f03005c
+            public const int forum_row_section = 2130903132;
+            
             // aapt resource value: 0x7f030019
             public const int fragment_about = 2130903065;
             
@@ -1816,6 +2164,9 @@ namespace Syrodor {
             // aapt resource value: 0x7f030029
             public const int fragment_news_list = 2130903081;
             
+            // aapt resource value: 0x7f03005d
+            public const int fragment_qotd = 2130903133;
+            
             // aapt resource value: 0x7f03002a
             public const int fragment_syrodor_college = 2130903082;
             
@@ -1849,6 +2200,12 @@ namespace Syrodor {
             // aapt resource value: 0x7f030034
             public const int fragment_video_list = 2130903092;
             
+            // aapt resource value: 0x7f03005e
+            public const int list_question = 2130903134;
+            
+            // aapt resource value: 0x7f03005f
+            public const int member_signin_dialog = 2130903135;
+            
             // aapt resource value: 0x7f030035
             public const int mr_media_route_chooser_dialog = 2130903093;
             
@@ -1857,6 +2214,18 @@ namespace Syrodor {
             
             // aapt resource value: 0x7f030037
             public const int mr_media_route_list_item = 2130903095;
+            
+            // aapt resource value: 0x7f030060
+            public const int practice_filter_item = 2130903136;
+            
+            // aapt resource value: 0x7f030061
+            public const int signin_type_dialog = 2130903137;
+            
+            // aapt resource value: 0x7f030062
+            public const int splash = 2130903138;
+            
+            // aapt resource value: 0x7f030063
+            public const int student_signin_dialog = 2130903139;
             
             // aapt resource value: 0x7f030038
             public const int support_simple_spinner_dropdown_item = 2130903096;
@@ -1872,6 +2241,9 @@ namespace Syrodor {
             
             // aapt resource value: 0x7f03003c
             public const int view_featured_news_item = 2130903100;
+            
+            // aapt resource value: 0x7f030064
+            public const int view_flipper = 2130903140;
             
             // aapt resource value: 0x7f03003d
             public const int view_forum_heading = 2130903101;
@@ -1919,6 +2291,9 @@ namespace Syrodor {
             // aapt resource value: 0x7f0d0000
             public const int main = 2131558400;
             
+            // aapt resource value: 0x7f0d0002
+            public const int share_button_menu = 2131558402;
+            
             // aapt resource value: 0x7f0d0001
             public const int sharing = 2131558401;
             
@@ -1935,11 +2310,56 @@ namespace Syrodor {
         public class String
         {
             
+            // aapt resource value: 0x7f05006c
+            public const int AboutORealEstateCollege = 2131034220;
+            
             // aapt resource value: 0x7f05002e
             public const int ApplicationName = 2131034158;
             
+            // aapt resource value: 0x7f05006d
+            public const int Contact2 = 2131034221;
+            
+            // aapt resource value: 0x7f05006e
+            public const int EventListTitle = 2131034222;
+            
+            // aapt resource value: 0x7f05006f
+            public const int EventsFailedToLoad = 2131034223;
+            
             // aapt resource value: 0x7f05002d
             public const int Hello = 2131034157;
+            
+            // aapt resource value: 0x7f050070
+            public const int Menu = 2131034224;
+            
+            // aapt resource value: 0x7f050071
+            public const int MyPortfolioLite = 2131034225;
+            
+            // aapt resource value: 0x7f050072
+            public const int News = 2131034226;
+            
+            // aapt resource value: 0x7f050073
+            public const int QuestionOfTheDay = 2131034227;
+            
+            // aapt resource value: 0x7f050074
+            public const int Reference = 2131034228;
+            
+            // aapt resource value: 0x7f050075
+            public const int Savings = 2131034229;
+            
+            // aapt resource value: 0x7f050076
+            public const int SignIn = 2131034230;
+            
+            // aapt resource value: 0x7f050077
+            public const int SignOut = 2131034231;
+            
+            // aapt resource value: 0x7f050078
+            public const int SyrodorRealEstateCollege = 2131034232;
+            
+            // aapt resource value: 0x7f050079
+            public const int Videos = 2131034233;
+            
+            // aapt resource value: 0x7f05007a
+            public const int _main_FORGOTPASSWORD = 2131034234;
             
             // aapt resource value: 0x7f050007
             public const int abc_action_bar_home_description = 2131034119;
@@ -1980,6 +2400,9 @@ namespace Syrodor {
             // aapt resource value: 0x7f050011
             public const int abc_shareactionprovider_share_with_application = 2131034129;
             
+            // aapt resource value: 0x7f05007b
+            public const int about_contact_syrodor = 2131034235;
+            
             // aapt resource value: 0x7f050040
             public const int about_syrodor = 2131034176;
             
@@ -2015,6 +2438,9 @@ namespace Syrodor {
             
             // aapt resource value: 0x7f050027
             public const int auth_client_using_bad_version_title = 2131034151;
+            
+            // aapt resource value: 0x7f05007c
+            public const int authentication_failed = 2131034236;
             
             // aapt resource value: 0x7f05004d
             public const int broker_program = 2131034189;
@@ -2088,11 +2514,20 @@ namespace Syrodor {
             // aapt resource value: 0x7f05004e
             public const int continuing_education = 2131034190;
             
+            // aapt resource value: 0x7f05009a
+            public const int cost_label = 2131034266;
+            
             // aapt resource value: 0x7f050056
             public const int course_date = 2131034198;
             
             // aapt resource value: 0x7f050057
             public const int course_end_date = 2131034199;
+            
+            // aapt resource value: 0x7f05007d
+            public const int course_finances_title = 2131034237;
+            
+            // aapt resource value: 0x7f05007e
+            public const int course_history_title = 2131034238;
             
             // aapt resource value: 0x7f050053
             public const int course_information = 2131034195;
@@ -2100,14 +2535,38 @@ namespace Syrodor {
             // aapt resource value: 0x7f050055
             public const int course_location = 2131034197;
             
+            // aapt resource value: 0x7f05009b
+            public const int course_mark_label = 2131034267;
+            
             // aapt resource value: 0x7f050058
             public const int course_time = 2131034200;
+            
+            // aapt resource value: 0x7f05009c
+            public const int course_type_label = 2131034268;
+            
+            // aapt resource value: 0x7f05007f
+            public const int course_type_title_gst = 2131034239;
+            
+            // aapt resource value: 0x7f050080
+            public const int course_type_title_ll = 2131034240;
+            
+            // aapt resource value: 0x7f050081
+            public const int course_type_title_online = 2131034241;
+            
+            // aapt resource value: 0x7f050082
+            public const int course_type_title_web = 2131034242;
+            
+            // aapt resource value: 0x7f050083
+            public const int credits_history_title = 2131034243;
             
             // aapt resource value: 0x7f05004f
             public const int date_label = 2131034191;
             
             // aapt resource value: 0x7f050054
             public const int delivery_method = 2131034196;
+            
+            // aapt resource value: 0x7f050084
+            public const int disambiguate_email_title = 2131034244;
             
             // aapt resource value: 0x7f05006b
             public const int download_syrodor_college_app = 2131034219;
@@ -2121,6 +2580,9 @@ namespace Syrodor {
             // aapt resource value: 0x7f050049
             public const int events = 2131034185;
             
+            // aapt resource value: 0x7f05009d
+            public const int exam_city_label = 2131034269;
+            
             // aapt resource value: 0x7f05005a
             public const int exam_date = 2131034202;
             
@@ -2130,11 +2592,23 @@ namespace Syrodor {
             // aapt resource value: 0x7f05005b
             public const int exam_location = 2131034203;
             
+            // aapt resource value: 0x7f05009e
+            public const int exam_venue_label = 2131034270;
+            
             // aapt resource value: 0x7f050038
             public const int forgot_password = 2131034168;
             
+            // aapt resource value: 0x7f050085
+            public const int forgot_password_button = 2131034245;
+            
+            // aapt resource value: 0x7f050086
+            public const int forgot_password_textfield = 2131034246;
+            
             // aapt resource value: 0x7f050069
             public const int legal_forum = 2131034217;
+            
+            // aapt resource value: 0x7f050087
+            public const int legal_forum_title = 2131034247;
             
             // aapt resource value: 0x7f050039
             public const int location = 2131034169;
@@ -2150,6 +2624,12 @@ namespace Syrodor {
             
             // aapt resource value: 0x7f050036
             public const int member_sign_in = 2131034166;
+            
+            // aapt resource value: 0x7f050088
+            public const int menu_item_calendar = 2131034248;
+            
+            // aapt resource value: 0x7f050089
+            public const int menu_reference_book = 2131034249;
             
             // aapt resource value: 0x7f05003a
             public const int mlsid = 2131034170;
@@ -2172,6 +2652,9 @@ namespace Syrodor {
             // aapt resource value: 0x7f050001
             public const int mr_user_route_category_name = 2131034113;
             
+            // aapt resource value: 0x7f05008a
+            public const int my_portfolio = 2131034250;
+            
             // aapt resource value: 0x7f050047
             public const int my_portfolio_lite = 2131034183;
             
@@ -2183,6 +2666,51 @@ namespace Syrodor {
             
             // aapt resource value: 0x7f050041
             public const int news = 2131034177;
+            
+            // aapt resource value: 0x7f05008b
+            public const int oreapedia_title = 2131034251;
+            
+            // aapt resource value: 0x7f05009f
+            public const int organiser_label = 2131034271;
+            
+            // aapt resource value: 0x7f05008c
+            public const int qotd = 2131034252;
+            
+            // aapt resource value: 0x7f05008d
+            public const int reference_tab_board = 2131034253;
+            
+            // aapt resource value: 0x7f05008e
+            public const int reference_tab_clauses = 2131034254;
+            
+            // aapt resource value: 0x7f05008f
+            public const int reference_tab_oreapedia = 2131034255;
+            
+            // aapt resource value: 0x7f050090
+            public const int required_courses_title = 2131034256;
+            
+            // aapt resource value: 0x7f050091
+            public const int segment1_title = 2131034257;
+            
+            // aapt resource value: 0x7f050092
+            public const int segment2_title = 2131034258;
+            
+            // aapt resource value: 0x7f050093
+            public const int segment3_title = 2131034259;
+            
+            // aapt resource value: 0x7f050094
+            public const int segment4_title = 2131034260;
+            
+            // aapt resource value: 0x7f050095
+            public const int signin_member_title = 2131034261;
+            
+            // aapt resource value: 0x7f050096
+            public const int signin_type_title = 2131034262;
+            
+            // aapt resource value: 0x7f050097
+            public const int signin_user_title = 2131034263;
+            
+            // aapt resource value: 0x7f050098
+            public const int splash_title = 2131034264;
             
             // aapt resource value: 0x7f050065
             public const int syrodor_logo_description = 2131034213;
@@ -2253,8 +2781,14 @@ namespace Syrodor {
             // aapt resource value: 0x7f050050
             public const int time_label = 2131034192;
             
+            // aapt resource value: 0x7f050099
+            public const int title_syrodor_college = 2131034265;
+            
             // aapt resource value: 0x7f050061
             public const int total_credits_earned = 2131034209;
+            
+            // aapt resource value: 0x7f0500a0
+            public const int venue_label = 2131034272;
             
             // aapt resource value: 0x7f050046
             public const int videos = 2131034182;

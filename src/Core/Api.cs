@@ -1,10 +1,8 @@
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
-using Syrodor.Core.Managers;
 using Syrodor.Core.Parsers;
 using Syrodor.Core.Requests;
-using Syrodor.Core.Utilities;
 namespace Syrodor.Core
 {
     public class Api
@@ -16,9 +14,9 @@ namespace Syrodor.Core
             // First step of the reset: the server answers with the e-mail addresses linked to the
             // ID, wrapped in a ForgotPasswordResponse.
             var request = new ForgotPasswordRequest (username);
-            using (var responseStream = await request.GetResponse ()) {
+            using (var responseStream = await request.GetStreamAsync ()) {
                 var parser = new ForgotPasswordParser ();
-                return await parser.Parse (responseStream);
+                return await parser.ParseAsync (responseStream);
             }
         }
 
@@ -29,9 +27,9 @@ namespace Syrodor.Core
         public async Task<ApiResponse<object>> ResetForgottenPassword (string username, string ipAddress, string email)
         {
             var request = new ConfirmForgotPasswordRequest (username, ipAddress, email);
-            using (var responseStream = await request.GetResponse ()) {
+            using (var responseStream = await request.GetStreamAsync ()) {
                 var parser = new ApiParser<object> ();
-                return await parser.Parse (responseStream);
+                return await parser.ParseApiResponseAsync (responseStream);
             }
         }
     }

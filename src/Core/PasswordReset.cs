@@ -6,7 +6,6 @@ using Syrodor.Core.Events;
 using Syrodor.Core.Models;
 using Syrodor.Core.Parsers;
 using Syrodor.Core.Requests;
-using Syrodor.Core.Utilities;
 using Java.Net;
 using Java.Util;
 

@@ -15,6 +15,19 @@ namespace Syrodor.Core
 		public const string EmailMimeType = "message/rfc822";
 		public const int ForumRequestTimeout = 180;
 
+		/// <summary>
+		/// Base addresses of the board's API, its content site and the video feed, each read from
+		/// the environment with today's address as the default.
+		/// </summary>
+		public static Uri ApiUrl { get { return BaseAddress("SYRODOR_API_URL", "https://mapi.realtyportal.example"); } }
+		public static Uri ContentUrl { get { return BaseAddress("SYRODOR_CONTENT_URL", "https://www.realtyportal.example"); } }
+		public static Uri VideoUrl { get { return BaseAddress("SYRODOR_VIDEO_URL", "http://gdata.youtube.com"); } }
+
+		static Uri BaseAddress(string variable, string defaultAddress)
+		{
+			return new Uri(Environment.GetEnvironmentVariable(variable) ?? defaultAddress);
+		}
+
 		public const double SyrodorOfficeLatitude = 43.761215;
 		public const double SyrodorOfficeLongitude = -79.356449;
 

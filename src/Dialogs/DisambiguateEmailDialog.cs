@@ -10,7 +10,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using TinyMessenger;
 using Syrodor.Core;
-using Syrodor.Helpers;
 using Syrodor.Core.Parsers;
 using Syrodor.Views;
 using Syrodor.Core.Models;

@@ -17,7 +17,7 @@ namespace Syrodor.Fragments {
 		/// </summary>
 		readonly PathHelper paths = new PathHelper();
 
-		string AboutSyrodorPath { get { return paths.HtmlFile("about_syrodor.html"); } }
+		protected virtual string AboutSyrodorPath { get { return paths.HtmlFile("about_syrodor.html"); } }
 
 		protected override int ActionBarTitle {
 			get { return Resource.String.about_syrodor; }

@@ -75,13 +75,13 @@ namespace Syrodor.Fragments
 		}
 
 		/// <summary>
-		/// Loads every clause through a new store, and the category_id argument is not read here.
+		/// Loads the clauses of the category_id argument through a new store.
 		/// </summary>
 		private async Task<List<Clause>> LoadClauses ()
 		{
 			var store = new ClauseStore ();
-			var clauses = await store.AllAsync ();
-			return clauses;
+			var clauses = await store.AllItemsAsync ();
+			return clauses.FindAll (clause => clause.CategoryID == Arguments.GetString (CATEGORY_ID));
 		}
 
 		private void OnClauseSelected (object sender, AdapterView.ItemClickEventArgs e)

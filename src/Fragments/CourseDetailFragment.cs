@@ -9,7 +9,6 @@ using Android.Content;
 using Android.Text;
 
 using Syrodor.Core.Models;
-using Syrodor.Core.Providers;
 using Syrodor.Core.Stores;
 using Syrodor.Core.Requests;
 using Syrodor.Core.Parsers;
@@ -72,21 +71,21 @@ namespace Syrodor.Fragments
 
 		public async void PopulateFields(int courseId)
 		{
-			var courseStore = new CourseStore (Core.Data.Connection);
-			course = await courseStore.GetByIdAsync (SegbsCode.Course, courseId);
+			var courseStore = new CourseStore (Core.Database.Open());
+			course = await courseStore.FindAsync (courseId);
 
             CourseNameText.Text = course.CourseName;
 
             SetTextOrHide(Resource.Id.LblCourseType, Resource.Id.TxtCourseType, course.DeliveryMethodText);
             SetTextOrHide(Resource.Id.LblLocation, Resource.Id.TxtLocation, course.Location);
             SetTextOrHide(Resource.Id.LblExamLocation, Resource.Id.TxtExamLocation, course.ExamLocation);
-            SetTextOrHide(Resource.Id.LblDuration, Resource.Id.TxtDuration, course.DurationText);
+            SetTextOrHide(Resource.Id.LblDuration, Resource.Id.TxtDuration, course.Hours);
             SetTextOrHide(Resource.Id.LblVenue, Resource.Id.TxtVenue, course.Venue);
             SetTextOrHide(Resource.Id.LblExamVenue, Resource.Id.TxtExamVenue, course.ExamVenue);
             SetTextOrHide(Resource.Id.LblCity, Resource.Id.TxtExamCity, course.ExamCity);
             SetTextOrHide(Resource.Id.LblOrganiser, Resource.Id.TxtOrganiser, course.OrganisationText);
             SetTextOrHide(Resource.Id.LblCost, Resource.Id.TxtCost, course.CourseCost);
-            SetTextOrHide(Resource.Id.LblCourseDate, Resource.Id.TxtCourseDate, course.CourseDate);
+            SetTextOrHide(Resource.Id.LblCourseDate, Resource.Id.TxtCourseDate, course.CourseStartDate);
             SetTextOrHide(Resource.Id.LblExamDate, Resource.Id.TxtExamDate, course.ExamDate);
 
             ScheduleTimeText.Text = course.ScheduleTime;

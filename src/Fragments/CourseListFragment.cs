@@ -169,7 +169,7 @@ namespace Syrodor.Fragments
                 // update model
                 // save changes locally
                 // send to server
-                using( var db = DBConnectionManager.ReadWrite ){
+                using( var db = Database.Open() ){
 					var session = await new SessionStore(db).FindCurrentAsync();
                     var user = session.User;
 
@@ -226,7 +226,7 @@ namespace Syrodor.Fragments
         /// exceptions here are not observed by callers.
         /// </summary>
         public async void LoadCoursesAndCredits() {
-			using( var db = DBConnectionManager.ReadOnly ){
+			using( var db = Database.Open() ){
                 // Courses load before credits, both on the same read-only connection, which is
                 // disposed only after both finish.
                 await LoadCourses(db, this.SegmentId);

@@ -3,6 +3,7 @@ using System.Text;
 
 using Android.Content;
 using Android.Locations;
+using Android.Gms.Maps.Model;
 using Android.OS;
 using Android.Text;
 using Android.Util;
@@ -144,9 +145,9 @@ namespace Syrodor.Fragments
         /// </summary>
         public async void LoadEventInfo(string eventId)
         {
-            var store = new EventStore(HockeyApp.Session.CurrentSession.Connection);
+            var store = new EventStore(Core.Database.Open());
 
-            eventInfo = await store.GetInfoAsync(eventId);
+            eventInfo = await store.FindAsync(eventId);
             TitleView.Text = eventInfo.Title;
             DateView.Text = eventInfo.HasDate ? eventInfo.StartUTC.ToSyrodorDateString() : "TBD";
             TimeView.Text = eventInfo.HasTime ? eventInfo.Time : "TBD";
@@ -162,9 +163,9 @@ namespace Syrodor.Fragments
             Address address = addresses != null ? System.Linq.Enumerable.FirstOrDefault(addresses, a => a.HasLatitude && a.HasLongitude) : null;
             if (address != null)
             {
-                AddMapMarker(eventInfo.Title, new Syrodor.Core.Models.Location { Latitude = address.Latitude, Longitude = address.Longitude });
-                // Centers at zoom level 17, close enough to show the street around the marker.
-                CenterMapOnLocation(17);
+                // Marks the address and centers on it at zoom level 17, close enough to show the
+                // street around the marker.
+                CenterMap(new LatLng(address.Latitude, address.Longitude), 17);
             }
         }
 

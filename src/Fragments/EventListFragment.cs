@@ -51,8 +51,8 @@ namespace Syrodor.Fragments
         /// </summary>
         public async void LoadEvents()
         {
-            var store = new EventStore(this.GetSqlLiteConnection());
-            var events = await store.GetEventsAsync();
+            var store = new EventStore(Core.Database.Open());
+            var events = await store.ByDateAsync();
 
             adapter.Clear();
             adapter.AddAll(events);

@@ -60,7 +60,7 @@ namespace Syrodor.Fragments
 		/// </summary>
 		public async void LoadQuestion(string questionId)
 		{
-			var question = await Store.LoadQuestion(questionId);
+			var question = await new Core.Stores.ForumStore(Core.Database.Open()).FindQuestionAsync(questionId);
 			questionView.Text = question.Question;
 			answerView.Text = question.Answer;
 		}

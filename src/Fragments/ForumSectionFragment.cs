@@ -70,8 +70,8 @@ namespace Syrodor.Fragments
 		/// </summary>
 		public async void LoadQuestions()
 		{
-			var questions = await Store.LoadQuestions(SectionId);
-			adapter.SetItems(questions);
+			var questions = await new ForumStore(Core.Database.Open()).GetQuestionsForAsync(SectionId);
+			adapter.AddAll(questions);
 		}
 
 		/// <summary>

@@ -305,17 +305,17 @@ namespace Syrodor.Fragments
 
         async void OnSignOut (SignOutEvent ev)
         {
-            // Removes the signed-in user's courses, clears the course sync's refresh time, and
-            // deletes the cache record stored under that sync's name.
+            // Removes the signed-in user's courses, deletes the cache record stored under the course
+            // sync's key, which clears its refresh time, and clears the stored session.
             using (var connection = Database.Open ())
             {
                 var store = new CourseStore(connection);
-                var sync = new CourseSync(connection);
-                await store.DeleteAll();
-                sync.RefreshedAt = null;
+                var sync = new CourseSync(connection, CurrentSession);
+                await store.ClearCoursesAsync();
 
                 var cacheStore = new CacheStore(connection);
-                await cacheStore.Delete(sync.Name);
+                await cacheStore.Delete(sync.CacheKey);
+                await new SessionStore(connection).ClearAsync();
             }
 
             // Session and locks are reset only after the awaited deletes finish, and then the

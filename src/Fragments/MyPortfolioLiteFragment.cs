@@ -85,21 +85,21 @@ namespace Syrodor.Fragments
 
 		async void LoadCourseSummaries()
 		{
-			var db = new SQLiteConnection(App.DatabasePath);
+			var db = new SQLiteConnection(Database.Path);
 			var sessions = new SessionStore(db);
 			var courses = new CourseStore(db);
 			var segments = CreateSegmentSummaries();
 
 			// The session must load before summarizing, because the counts are keyed by its user
 			// id.
-			CurrentSession = await sessions.GetSession();
+			CurrentSession = await sessions.FindCurrentAsync();
 
-			segments = courses.SummarizeSegments(segments, CurrentSession.User.Id);
+			courses.FillCourseCounts(segments);
 
 			// Clear, then add, then notify, so the list shows only the fresh segment summaries.
-			await adapter.Clear();
-			await adapter.AddRange(segments);
-			await adapter.NotifySetChanged();
+			adapter.Clear();
+			adapter.AddAll(segments);
+			adapter.NotifyDataSetChanged();
 
 			db.Close();
 		}

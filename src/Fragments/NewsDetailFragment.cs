@@ -11,6 +11,7 @@ using Android.Text;
 
 using Syrodor.Core.Models;
 using Syrodor.Core.Stores;
+using UrlImageViewHelper;
 
 namespace Syrodor.Fragments {
 	public class NewsDetailFragment : BaseFragment {
@@ -63,12 +64,17 @@ namespace Syrodor.Fragments {
 		}
 
 		/// <summary>
-		/// The article is only stored here; title, date, image and body are not filled from it in
-		/// this method.
+		/// Stores the article for sharing and fills the title, date, image and body from it.
 		/// </summary>
 		async void LoadArticle(int articleId) {
-			var store = new NewsStore(Syrodor.SyrodorApplication.Database);
-			article = await store.GetNewsItemAsync(articleId);
+			var store = new NewsStore(Core.Database.Open());
+			article = await store.FindAsync(articleId);
+			title.Text = article.Title;
+			date.Text = article.Date.ToSyrodorLongDateString();
+			if(article.HasImage) {
+				image.SetUrlDrawable(article.ImagePath, Resource.Drawable.icon);
+			}
+			body.LoadHtml(article.Text);
 		}
 
 		public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater) {

@@ -63,8 +63,8 @@ namespace Syrodor.Fragments
         /// </summary>
         private async void LoadNewsItems()
         {
-            var store = new NewsStore(this.GetSqlLiteConnection());
-            var items = await store.GetLatestAsync();
+            var store = new NewsStore(Core.Database.Open());
+            var items = await store.AllItemsAsync();
 
             adapter.Clear();
             adapter.AddAll(items);

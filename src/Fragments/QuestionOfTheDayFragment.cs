@@ -95,8 +95,8 @@ namespace Syrodor.Fragments {
 		/// already selected.
 		/// </summary>
 		async void LoadQuestion() {
-			var store = new QuestionStore(Syrodor.SyrodorApplication.Database);
-			question = await store.GetQuestionOfTheDayAsync();
+			var store = new QuestionStore(Core.Database.Open());
+			question = await store.LatestAsync();
 
 			if(question == null) {
 				MissingQuestionOfTheDay();

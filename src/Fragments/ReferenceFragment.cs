@@ -11,8 +11,8 @@ using Android.Support.V7.Widget;
 using Android.Widget;
 
 using Syrodor.Core.Models;
+using Syrodor.Core.Models.LegalForum;
 using Syrodor.Core.Events;
-using Syrodor.Core.Helpers;
 using Syrodor.Core.Stores;
 using Syrodor.Views;
 
@@ -42,7 +42,7 @@ namespace Syrodor.Fragments
 		{
 			base.OnCreateOptionsMenu (menu, inflater);
 
-			this.ActionBar.NavigationMode = (int)ActionBarNavigationMode.Tabs;
+			this.ActionBar.NavigationMode = (int)Android.App.ActionBarNavigationMode.Tabs;
 			int[] tabs = {
 				Resource.String.reference_tab_clauses,
 				Resource.String.reference_tab_board,
@@ -136,11 +136,11 @@ namespace Syrodor.Fragments
 			clausesAdapter.AddAll (categories);
 
 			var forumStore = new ForumStore (connection);
-			var rows = await forumStore.AllAsync ();
+			var rows = await forumStore.GetHeadingsAsync ();
 			legalForumAdapter.AddAll (rows);
 
 			var oreapediaStore = new SyrodorPediaStore (connection);
-			var oreapedias = await oreapediaStore.AllAsync ();
+			var oreapedias = await oreapediaStore.GetChildrenAsync ();
 			oreapediaAdapter.AddAll (oreapedias);
 		}
 
@@ -168,13 +168,13 @@ namespace Syrodor.Fragments
 
 		private class LegalForumAdapter : BaseAdapter
 		{
-			private readonly List<LegalForum.SummaryRow> rows;
+			private readonly List<SummaryRow> rows;
 			private readonly LayoutInflater inflater;
 
 			public LegalForumAdapter (Context context)
 			{
 				inflater = LayoutInflater.FromContext (context);
-				rows = new List<LegalForum.SummaryRow> ();
+				rows = new List<SummaryRow> ();
 			}
 
 			/// <summary>
@@ -193,12 +193,12 @@ namespace Syrodor.Fragments
 				}
 			}
 
-			public void AddAll (List<LegalForum.SummaryRow> newRows)
+			public void AddAll (List<SummaryRow> newRows)
 			{
 				rows.AddRange (newRows);
 			}
 
-			public LegalForum.SummaryRow GetRow (int position)
+			public SummaryRow GetRow (int position)
 			{
 				return rows [position];
 			}

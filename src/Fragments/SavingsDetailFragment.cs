@@ -4,7 +4,6 @@ using Android.Support.V4.App;
 using Android.Util;
 using Android.Views;
 using Android.Webkit;
-using Flurry;
 using Syrodor.Core.Stores;
 
 namespace Syrodor.Fragments
@@ -70,9 +69,9 @@ namespace Syrodor.Fragments
         public async void LoadSavings (int savingsId)
         {
             var webView = View.FindViewById<WebView> (Resource.Id.savings_contents);
-            var store = new SavingsStore (Db);
+            var store = new SavingsStore (Core.Database.Open ());
             var savings = await store.FindAsync (savingsId);
-            SetData (webView, savings.InnerHtml);
+            webView.LoadHtml (savings.InnerHtml);
         }
     }
 }

@@ -6,7 +6,6 @@ using Syrodor.Core.Events;
 using Syrodor.Core.Models;
 using Android.Content;
 using UrlImageViewHelper;
-using Flurry;
 using Android.Content.Res;
 using Syrodor.Core.Stores;
 
@@ -56,8 +55,8 @@ namespace Syrodor.Fragments
         /// </summary>
         public async void LoadSavings ()
         {
-            var store = new SavingsStore (Db);
-            var savingsList = await store.FindAllAsync ();
+            var store = new SavingsStore (Core.Database.Open ());
+            var savingsList = await store.AllItemsAsync ();
             adapter.Clear ();
             adapter.AddAll (savingsList);
         }

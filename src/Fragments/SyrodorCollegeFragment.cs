@@ -81,8 +81,8 @@ namespace Syrodor.Fragments {
 		}
 
 		async void LoadSession() {
-			var store = new SessionStore(Syrodor.SyrodorApplication.Database);
-			Session = await store.GetSessionAsync();
+			var store = new SessionStore(Core.Database.Open());
+			Session = await store.FindCurrentAsync();
 		}
 
 		public void ShowPortfolio(object sender, EventArgs e) {

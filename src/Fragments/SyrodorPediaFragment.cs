@@ -47,7 +47,7 @@ namespace Syrodor.Fragments
 
 		private async void LoadContents(WebView view)
 		{
-			var store = new SyrodorPediaStore(DatabaseManager.Connection);
+			var store = new SyrodorPediaStore(Core.Database.Open());
 			// Assigned here so the share handler can read the title and contents; until this
 			// completes, node is null.
 			this.node = await store.FindAsync(NodeId);

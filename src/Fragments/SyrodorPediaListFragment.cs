@@ -57,7 +57,7 @@ namespace Syrodor.Fragments
 		/// </summary>
 		private async void FillAdapter(SyrodorPediaAdapter adapter)
 		{
-			var store = new SyrodorPediaStore(DatabaseManager.Connection);
+			var store = new SyrodorPediaStore(Core.Database.Open());
 			List<SyrodorPedia> children = await store.GetChildrenAsync(ParentId);
 
 			foreach (SyrodorPedia syrodorPedia in children) {

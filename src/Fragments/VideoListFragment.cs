@@ -47,10 +47,9 @@ namespace Syrodor.Fragments
         /// </summary>
         async void LoadItems ()
         {
-            var store = VideoStore.For ();
-            var items = await store.Videos;
+            var items = await new VideoStore (Core.Database.Open ()).AllItemsAsync ();
             adapter.Clear ();
-            adapter.AddRange (items);
+            adapter.AddAll (items);
         }
 
         void ShowArticle (object sender, AdapterView.ItemClickEventArgs e)

@@ -12,16 +12,14 @@ namespace Syrodor.Services
         }
 
         /// <summary>
-        /// Downloads the latest news first, then uploads through the same connection; started and
-        /// not awaited by OnStartCommand.
+        /// Downloads the latest news into the store; started and not awaited by OnStartCommand.
         /// </summary>
         async void GetLatestNews()
         {
-            var connection = this.GetSqlLiteConnection();
+            var connection = Core.Database.Open();
             var news = new NewsSync(connection);
 
-            await news.GetLatestAsync();
-            await news.UploadAsync();
+            await news.ExecuteAsync();
         }
 
         public override Android.OS.IBinder OnBind(Intent intent)

@@ -37,9 +37,19 @@ namespace Syrodor.Services
 
         async void DoSync()
         {
-            using (var sync = new SyncAll(HockeyApp.Session.CurrentSession))
+            this.Bus().Publish(new SyncStartedEvent());
+            try
             {
-                await sync.SyncAsync();
+                using (var connection = Core.Database.Open())
+                {
+                    await new SyncAll(connection).ExecuteAsync();
+                }
+                this.Bus().Publish(new SyncCompletedEvent());
+            }
+            catch (Exception e)
+            {
+                // A failed sync is reported to listeners rather than thrown.
+                this.Bus().Publish(new SyncCompletedEvent(e));
             }
         }
     }

@@ -1,18 +1,6 @@
 using System;
 using Android.Content;
 
-namespace Syrodor.Core.Installers
-{
-    /// <summary>
-    /// A setup step the app runs. IsInstalled reports whether Install is needed.
-    /// </summary>
-    public interface IInstaller
-    {
-        bool IsInstalled { get; }
-        bool Install ();
-    }
-}
-
 namespace Syrodor.Core
 {
     public static class Database

@@ -53,6 +53,21 @@ namespace Syrodor.Core.Models
 		[DataMember]
 		public string Venue { get; set; }
 
+		[DataMember]
+		public string OrganisationText { get; set; }
+
+		[DataMember]
+		public string CourseCost { get; set; }
+
+		[DataMember]
+		public string ScheduleTime { get; set; }
+
+		[DataMember]
+		public string ContactTelephone { get; set; }
+
+		[DataMember]
+		public string CourseSummary { get; set; }
+
 		/// <summary>
 		/// The one-letter code arrives under the name DeliveryMethod and is stored unchanged.
 		/// DeliveryMethodText maps it to display text.

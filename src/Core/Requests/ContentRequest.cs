@@ -3,7 +3,6 @@ using Android.Content.Res;
 using Android.App;
 using Android.OS;
 using Android.Content;
-using Flurry;
 
 namespace Syrodor.Core.Requests
 {

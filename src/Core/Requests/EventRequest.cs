@@ -1,5 +1,4 @@
 using System;
-using Mechanic.Request;
 
 namespace Syrodor.Core.Requests
 {

@@ -9,7 +9,7 @@ namespace Syrodor.Core.Requests
     {
         public Uri ApiUri
         {
-            get { return new Uri("https://mapi.realtyportal.example"); }
+            get { return Settings.ApiUrl; }
         }
 
         protected SyrodorApiRequest()

@@ -37,7 +37,7 @@ namespace Syrodor.Core.Requests
         /// <value>The content URI.</value>
         public Uri ContentUri
         {
-            get { return new Uri("https://www.realtyportal.example"); }
+            get { return Settings.ContentUrl; }
         }
 
         ///

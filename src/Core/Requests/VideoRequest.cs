@@ -1,5 +1,4 @@
 using System;
-using Mechanic.Request;
 
 namespace Syrodor.Core.Requests
 {
@@ -8,6 +7,6 @@ namespace Syrodor.Core.Requests
         /// <summary>
         /// A fixed playlist feed in JSON-C form; only the id in the path picks the playlist.
         /// </summary>
-        public override Uri RequestUri { get { return new Uri("http://gdata.youtube.com/feeds/api/playlists/PLfOcx0HCeYouiW49KqP3h83QWHw2fYxE1?v=2&alt=jsonc"); } }
+        public override Uri RequestUri { get { return new Uri(Settings.VideoUrl, "/feeds/api/playlists/PLfOcx0HCeYouiW49KqP3h83QWHw2fYxE1?v=2&alt=jsonc"); } }
     }
 }

@@ -82,7 +82,11 @@ namespace Syrodor.Core.Stores {
       var pk = Db.Update (question);
       var existing = Find (question.Id);
       existing.Choices = LoadChoices (question.Id);
-      question.Choices.Zip (existing.Choices, (incoming, existingChoice) => UpdateChoice (existingChoice.Id, incoming));
+      // Sum runs the lazy Zip; each incoming choice keeps its question so LoadChoices still finds it.
+      question.Choices.Zip (existing.Choices, (incoming, existingChoice) => {
+        incoming.QuestionId = question.Id;
+        return UpdateChoice (existingChoice.Id, incoming);
+      }).Sum ();
 
       return pk;
     }

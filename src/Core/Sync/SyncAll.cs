@@ -31,7 +31,7 @@ namespace Syrodor.Core.Sync
             // third is how long the copy stays fresh.
             await new ContentSync("about_syrodor.html", "/about?app=1", Settings.AboutSyrodorMaxAge).ExecuteAsync();
             await new ContentSync("contact_syrodor.html", "/mobile/Contact-us", Settings.ContactUsMaxAge).ExecuteAsync();
-            await new ContentSync("about_syrodor_college", "/mobile/about", Settings.AboutSyrodorCollegeMaxAge).ExecuteAsync();
+            await new ContentSync("about_syrodor_college.html", "/mobile/about", Settings.AboutSyrodorCollegeMaxAge).ExecuteAsync();
         }
     }
 }
