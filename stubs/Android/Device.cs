@@ -63,7 +63,7 @@ namespace Android
         int startId;
 
         internal readonly PackageManager Package;
-        internal readonly string DataFolder;
+        public readonly string DataFolder;
         internal readonly Resources Resources;
         internal readonly AssetManager Assets;
         internal readonly List<Dialog> Dialogs = new List<Dialog>();
