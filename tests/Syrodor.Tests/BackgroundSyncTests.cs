@@ -6,12 +6,6 @@ public class BackgroundSyncTests
 {
     static readonly string[] Tables = { "NewsItem", "Video", "Question", "Choice", "EventInfo", "Savings" };
 
-    static void UseServer(bool up)
-    {
-        foreach (var name in new[] { "SYRODOR_API_URL", "SYRODOR_CONTENT_URL", "SYRODOR_VIDEO_URL" })
-            Environment.SetEnvironmentVariable(name, up ? Phone.ServerUrl : "http://127.0.0.1:1");
-    }
-
     [Fact]
     public void AStartFillsEveryTableAndAStaleSyncWritesThePages()
     {
@@ -58,7 +52,7 @@ public class BackgroundSyncTests
     public void NewsServiceFetchesTheLatestNewsIntoTheStore()
     {
         var device = Phone.Start(withServer: false);
-        UseServer(true);
+        Phone.UseServer(true);
 
         device.Do("service Syrodor.Services.NewsService");
 

@@ -19,11 +19,16 @@ public static class Phone
 
     public static string ServerUrl => server.Value;
 
+    /// <summary>Points the app's three base addresses at the server, or at a closed port.</summary>
+    public static void UseServer(bool up)
+    {
+        foreach (var name in new[] { "SYRODOR_API_URL", "SYRODOR_CONTENT_URL", "SYRODOR_VIDEO_URL" })
+            Environment.SetEnvironmentVariable(name, up ? ServerUrl : "http://127.0.0.1:1");
+    }
+
     public static Device Start(bool withServer = true, string folder = null)
     {
-        var url = withServer ? ServerUrl : "http://127.0.0.1:1";
-        foreach (var name in new[] { "SYRODOR_API_URL", "SYRODOR_CONTENT_URL", "SYRODOR_VIDEO_URL" })
-            Environment.SetEnvironmentVariable(name, url);
+        UseServer(withServer);
         Device.Current?.Quit();
         var device = new Device(typeof(SyrodorApplication).Assembly, folder ?? Directory.CreateTempSubdirectory("phone").FullName);
         device.Start();

@@ -33,9 +33,9 @@ public class PublicScreenTests
         Assert.DoesNotContain("stale", screen);
         Assert.True(screen.IndexOf(News[0]) < screen.IndexOf(News[2]));
 
-        Environment.SetEnvironmentVariable("SYRODOR_API_URL", "http://127.0.0.1:1");
+        Phone.UseServer(false);
         try { screen = device.Do("option Refresh"); }
-        finally { Environment.SetEnvironmentVariable("SYRODOR_API_URL", Phone.ServerUrl); }
+        finally { Phone.UseServer(true); }
         Assert.Contains("toast \"Could not refresh. Please try again later.\"", screen);
         Assert.Contains(News[2], screen);
     }
