@@ -62,11 +62,16 @@ namespace Syrodor.Fragments
                                           Bundle savedInstanceState)
         {
             var view = inflater.Inflate(Resource.Layout.course_detail_fragment, container, false);
-            PopulateFields (CourseId);
 
             this.LogEvent ("CourseDetail");
 
             return view;
+        }
+
+        public override void OnStart()
+        {
+            base.OnStart();
+            PopulateFields (CourseId);
         }
 
 		public async void PopulateFields(int courseId)
