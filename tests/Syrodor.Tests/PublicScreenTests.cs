@@ -65,6 +65,7 @@ public class PublicScreenTests
         Assert.Contains("TextView #Title \"Understanding the Standard Forms\"", screen);
         Assert.Contains("TextView #ViewCount \"1523 views\"", screen);
         Assert.Contains("TextView #Duration \"4:05\"", screen);
+        Assert.Contains("TextView #Duration \"62:05\"", screen);
 
         using (var db = device.Database())
             db.Execute("delete from Video");

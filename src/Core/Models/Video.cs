@@ -88,9 +88,9 @@ namespace Syrodor.Core.Models
         public TimeSpan Duration { get { return duration; } }
         public string Views { get { return string.Format("{0} views", ViewCount); } }
         /// <summary>
-        /// Minutes ignore hours, so 3725 seconds shows as "2:05" rather than "62:05".
+        /// Minutes count the whole duration, so 3725 seconds shows as "62:05".
         /// </summary>
-        public string DurationString { get { return string.Format("{0}:{1:00}", Duration.Minutes, Duration.Seconds); } }
+        public string DurationString { get { return string.Format("{0}:{1:00}", (int)Duration.TotalMinutes, Duration.Seconds); } }
         public string Url { get { return string.Format("http://www.youtube.com/watch?v={0}", Id); }}
     }
 
