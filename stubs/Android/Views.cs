@@ -375,7 +375,6 @@ namespace Android.Widget
         public ArrayAdapter(Context context, int resource, int textViewResourceId) : base(context, resource, textViewResourceId, null) { }
         public ArrayAdapter(Context context, int resource, T[] objects) : base(context, resource, 0, objects.Cast<object>()) { }
         public ArrayAdapter(Context context, int resource, int textViewResourceId, T[] objects) : base(context, resource, textViewResourceId, objects.Cast<object>()) { }
-        public ArrayAdapter(Context context, int resource, int textViewResourceId, IList<T> objects) : base(context, resource, textViewResourceId, objects.Cast<object>()) { }
 
         public void Add(T item) => Items.Add(item);
         public new T GetItem(int position) => (T)Items[position];
