@@ -6,9 +6,9 @@ namespace Syrodor.Tests;
 public class MemberScreenTests
 {
     /// <summary>Signs in through the drawer's sign-in dialogs (a board position makes it a member) and opens the drawer.</summary>
-    static Device SignIn(string id = "S1001", string password = "pass1", int board = 0)
+    static Device SignIn(string id = "S1001", string password = "pass1", int board = 0, Device device = null)
     {
-        var device = Phone.Start();
+        device ??= Phone.Start();
         device.Do("tap SignInButton", board == 0 ? "row 0" : "row 1", $"type student_id {id}", $"type password {password}");
         if (board > 0) device.Do($"pick board_spinner {board}");
         device.Do("button positive", "drawer open");
@@ -33,7 +33,10 @@ public class MemberScreenTests
     [Fact]
     public async Task CourseListShowsCoursesCreditsAndSavesTheChosenRecoDate()
     {
-        var device = SignIn("48213", "member1", 1);
+        // A student signed in and out first: the screens read the member's own user row, not the first one.
+        var device = SignIn();
+        device.Do("tap SignInButton", "drawer open");
+        SignIn("48213", "member1", 1, device);
 
         var screen = device.Do("row menu_fragment 7", "row 1");
         Assert.Contains("action bar \"Articling Courses\"", screen);

@@ -35,15 +35,15 @@ namespace Syrodor.Core.Stores {
     }
 
     /// <summary>
-    /// Returns Session.Anonymous instead of null when there is no row. User is the first row of the
-    /// User table.
+    /// Returns Session.Anonymous instead of null when there is no row. User is the User row whose Id is
+    /// the session's UserId.
     /// </summary>
     public Session FindCurrent () {
       var session = Db.Table<Session>().FirstOrDefault ();
       if (session == null) {
         return Session.Anonymous;
       }
-      session.User = Db.Table<User> ().FirstOrDefault ();
+      session.User = Db.Find<User> (session.UserId);
 
       return session;
     }
