@@ -25,8 +25,8 @@ namespace Syrodor.Fragments
 		int UserId { get { return Arguments.GetInt(USER_KEY); } }
 		protected override int ActionBarTitle { get { return Resource.String.my_portfolio; } }
 		/// <summary>
-		/// Starts as the guest session. The adapter gets this session's user in OnCreateView,
-		/// before LoadCourseSummaries replaces it.
+		/// Starts as the guest session. LoadCourseSummaries replaces it with the stored session and
+		/// hands its user to the adapter.
 		/// </summary>
 		Session CurrentSession = Session.Anonymous;
 
@@ -93,6 +93,7 @@ namespace Syrodor.Fragments
 			// The session must load before summarizing, because the counts are keyed by its user
 			// id.
 			CurrentSession = await sessions.FindCurrentAsync();
+			adapter.user = CurrentSession.User;
 
 			courses.FillCourseCounts(segments);
 
@@ -116,7 +117,7 @@ namespace Syrodor.Fragments
 
 		public class CourseSummaryAdapter : SupportArrayAdapter<CourseSegmentSummary>
 		{
-			readonly User user;
+			internal User user;
 
 			public CourseSummaryAdapter (Android.Content.Context context, User user)
 				: base (context, Resource.Layout.practice_filter_item, Resource.Id.practice_filter_item_text)

@@ -25,6 +25,10 @@ public class MemberScreenTests
         Assert.Contains("action bar \"My Portfolio\"", screen);
         foreach (var title in new[] { "Pre-Registration", "Articling", "Brokerage", "Continuing Education" })
             Assert.Contains($"#practice_filter_item_text \"{title}\"", screen);
+        // A segment without courses is disabled, and Continuing Education is for members only.
+        Assert.Contains("1: LinearLayout\n        TextView #practice_filter_item_text \"Articling\"", screen);
+        Assert.Contains("2: LinearLayout (disabled)\n        TextView #practice_filter_item_text \"Brokerage\"", screen);
+        Assert.Contains("3: LinearLayout (disabled)\n        TextView #practice_filter_item_text \"Continuing Education\"", screen);
         screen = device.Do("row 0");
         Assert.Contains("action bar \"Pre-Registration Courses\"", screen);
         Assert.Contains("\"Residential Real Estate Transactions\"", screen);
@@ -38,7 +42,8 @@ public class MemberScreenTests
         device.Do("tap SignInButton", "drawer open");
         SignIn("48213", "member1", 1, device);
 
-        var screen = device.Do("row menu_fragment 7", "row 1");
+        Assert.DoesNotContain("(disabled)", device.Do("row menu_fragment 7"));
+        var screen = device.Do("row 1");
         Assert.Contains("action bar \"Articling Courses\"", screen);
         Assert.Contains("#RecoDateLabel", screen);
         Assert.DoesNotContain("#TotalCreditText", screen);
