@@ -123,7 +123,7 @@ namespace Syrodor
                     PublishSuccessfulLoginEvent(session);
                 }
             }
-            catch (HttpRequestException)
+            catch (FailedApiRequest)
             {
                 // Failure text comes from a string resource; the message differs for network
                 // errors and malformed responses.

@@ -39,6 +39,7 @@ public class SignInTests
         Assert.Equal(1, db.ExecuteScalar<int>("select count(*) from User"));
         Assert.Equal(3, db.ExecuteScalar<int>("select count(*) from Course"));
         Assert.NotEqual(0, db.ExecuteScalar<int>("select count(*) from EventInfo"));
+        Assert.DoesNotContain(db.GetTableInfo("User"), c => c.Name == "Password");
         Assert.Empty(device.Errors);
     }
 
@@ -103,7 +104,7 @@ public class SignInTests
         Assert.Contains("2: TextView #android:text1 \"priya.n@mail.example\"", screen);
         screen = device.Do("row 1");
 
-        Assert.Equal("| dialog \"Reset password successful\"\n| message \"A new password has been sent to pnadeau@home.example\"\n| buttons: [positive: OK]", Dialogs(screen));
+        Assert.Equal("| dialog \"Reset password successful\"\n| message \"A new password has been sent to p.nadeau+home@home.example\"\n| buttons: [positive: OK]", Dialogs(screen));
     }
 
     [Fact]
@@ -114,6 +115,11 @@ public class SignInTests
         var screen = ForgotPassword(device, "X999");
 
         Assert.Equal("| dialog \"Error\"\n| message \"No account was found for the ID X999.\"\n| buttons: [positive: OK]", Dialogs(screen));
+        device.Do("button positive");
+        Phone.UseServer(false);
+        try { screen = ForgotPassword(device, "S1001"); }
+        finally { Phone.UseServer(true); }
+        Assert.StartsWith("| dialog \"Error\"\n| message \"Failed API request: ", Dialogs(screen));
         Assert.Empty(device.Errors);
     }
 

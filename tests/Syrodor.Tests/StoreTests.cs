@@ -53,6 +53,11 @@ public class StoreTests : IDisposable
         var latest = await store.LatestAsync();
         Assert.Equal("Q2", latest.QuestionText);
         Assert.Equal(new[] { "changed", "right" }, latest.Choices.Select(c => c.Content).OrderBy(c => c));
+        Assert.All(await store.AllAsync(), q => Assert.Equal(2, q.Choices.Count));
+
+        await store.InsertOrReplaceAsync(Question("3", "a", "b", "c", "d"));
+        await store.InsertOrReplaceAsync(Question("3", "a", "b", "c", "e"));
+        Assert.Equal(new[] { "a", "b", "c", "e" }, (await store.FindAsync("3")).Choices.OrderBy(c => c.Id).Select(c => c.Content));
     }
 
     [Fact]

@@ -37,6 +37,13 @@ public class SyncTests : IDisposable
     }
 
     [Fact]
+    public void CancelBeforeAFetchDoesNothing()
+    {
+        foreach (BaseSync sync in new BaseSync[] { new ClauseSync(db, null), new ContentSync("a.html", "/a", 0), new CourseSync(db, null), new NewsSync(db), new EventSync(db), new QuestionSync(db), new SavingsSync(db), new VideoSync(db) })
+            sync.Cancel();
+    }
+
+    [Fact]
     public async Task AStaleOrForcedSyncFetchesAndStampsTheTime()
     {
         var cache = new CacheStore(db);

@@ -79,11 +79,17 @@ namespace Syrodor.Core.Installers
 
 			void CopyAsset (string assetPath, string destination)
 			{
-				using (var fileStream = File.OpenWrite (destination))
-				using (var assetStream = assetOpener (assetPath))
-				{
-					assetStream.CopyTo (fileStream);
-					fileStream.Flush ();
+				try {
+					using (var assetStream = assetOpener (assetPath))
+					using (var fileStream = File.Create (destination))
+					{
+						assetStream.CopyTo (fileStream);
+						fileStream.Flush ();
+					}
+				} catch {
+					// A partial file would count as complete, so it is removed before the error goes on.
+					File.Delete (destination);
+					throw;
 				}
 			}
 		}

@@ -118,7 +118,7 @@ namespace Syrodor.Core.Models
 
 		public bool IsCorrespondence
 		{
-			get { return DeliveryMethodCode.Equals("R"); }
+			get { return "R".Equals(DeliveryMethodCode); }
 		}
 	}
 }

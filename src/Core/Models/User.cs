@@ -10,7 +10,11 @@ namespace Syrodor.Core.Models
     [DataContract]
     public class User : Model
     {
+        /// <summary>
+        /// Read from the data contract only; [Ignore] keeps it out of the local database.
+        /// </summary>
         [DataMember]
+        [Ignore]
         public string Password {
             get;
             set;

@@ -15,15 +15,15 @@ namespace Syrodor.Core.Requests
         }
 
         /// <summary>
-        /// Values are inserted into the query string as they are, without escaping.
+        /// Values are escaped, so characters such as + or &amp; reach the server as typed.
         /// </summary>
         public override Uri RequestUri {
             get {
                 var path = string.Format (
                     "/PortfolioService.svc/students/forgotpassword/step2?personID={0}&ipAddress={1}&email={2}",
-                    Username,
-                    IpAddress,
-                    Email
+                    Uri.EscapeDataString (Username ?? string.Empty),
+                    Uri.EscapeDataString (IpAddress ?? string.Empty),
+                    Uri.EscapeDataString (Email ?? string.Empty)
                 );
 
                 return new Uri (this.ApiUri, path);

@@ -68,7 +68,7 @@ namespace Syrodor.Core.Requests
                 var uri = RequestUri;
                 return await WebClient.GetStreamAsync(uri);
             }
-            catch (WebException ex)
+            catch (Exception ex) when (ex is WebException || ex is HttpRequestException)
             {
                 throw new FailedApiRequest(RequestUri, ex.Message);
             }

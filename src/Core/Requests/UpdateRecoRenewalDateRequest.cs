@@ -29,7 +29,7 @@ namespace Syrodor.Core.Requests
 				var response = await WebClient.PutAsync(RequestUri, content);
 				return response;
 			}
-			catch (System.Net.WebException exc)
+			catch (Exception exc) when (exc is System.Net.WebException || exc is HttpRequestException)
 			{
 				throw new FailedApiRequest(RequestUri, exc.Message);
 			}

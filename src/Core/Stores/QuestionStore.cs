@@ -15,12 +15,12 @@ namespace Syrodor.Core.Stores {
     }
 
     public List<Question> All () {
-      var questions = Db.Table<Question> ();
+      var questions = Db.Table<Question> ().ToList ();
       foreach (var question in questions) {
         question.Choices = Db.Table<Choice> ().Where (c => c.QuestionId.Equals (question.Id)).ToList ();
       }
 
-      return questions.ToList ();
+      return questions;
     }
 
     /// <summary>
@@ -81,8 +81,9 @@ namespace Syrodor.Core.Stores {
     public int Update (Question question) {
       var pk = Db.Update (question);
       var existing = Find (question.Id);
-      existing.Choices = LoadChoices (question.Id);
-      // Sum runs the lazy Zip; each incoming choice keeps its question so LoadChoices still finds it.
+      existing.Choices = existing.Choices.OrderBy (c => c.Id).ToList ();
+      // The stored choices, in the order they were inserted, pair with the incoming ones. Sum runs
+      // the lazy Zip; each incoming choice keeps its question so LoadChoices still finds it.
       question.Choices.Zip (existing.Choices, (incoming, existingChoice) => {
         incoming.QuestionId = question.Id;
         return UpdateChoice (existingChoice.Id, incoming);

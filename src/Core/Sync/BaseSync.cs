@@ -43,9 +43,10 @@ namespace Syrodor.Core.Sync
 
             if (forceUpdate || this.ShouldSync)
             {
-                var stream = await this.GetStreamAsync();
-
-                await this.ProcessAsync(stream);
+                using (var stream = await this.GetStreamAsync())
+                {
+                    await this.ProcessAsync(stream);
+                }
 
                 // The timestamp is written only after processing finishes; if fetching or
                 // processing throws, it is not written and the next run tries again.

@@ -44,7 +44,7 @@ namespace Syrodor.Core.Sync
         }
 
         public override void Cancel() {
-            request.Cancel ();
+            request?.Cancel ();
         }
     }
 }

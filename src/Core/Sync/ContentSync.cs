@@ -79,7 +79,7 @@ namespace Syrodor.Core.Sync
 
         public override void Cancel()
         {
-            request.Cancel();
+            request?.Cancel();
         }
     }
 }

@@ -91,7 +91,7 @@ namespace Syrodor.Core.Sync
 
         public override void Cancel()
         {
-            request.Cancel();
+            request?.Cancel();
         }
     }
 }

@@ -46,7 +46,7 @@ namespace Syrodor.Core.Sync
 
         public override void Cancel()
         {
-            request.Cancel();
+            request?.Cancel();
         }
 
         /// <summary>

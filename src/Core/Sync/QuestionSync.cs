@@ -43,7 +43,7 @@ namespace Syrodor.Core.Sync
 
         public override void Cancel()
         {
-            request.Cancel();
+            request?.Cancel();
         }
     }
 }

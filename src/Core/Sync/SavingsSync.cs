@@ -56,7 +56,7 @@ namespace Syrodor.Core.Sync
         /// </summary>
         public override void Cancel()
         {
-            request.Cancel();
+            request?.Cancel();
         }
     }
 }

@@ -42,7 +42,7 @@ namespace Syrodor.Core.Sync
 
         public override void Cancel()
         {
-            request.Cancel();
+            request?.Cancel();
         }
     }
 }
