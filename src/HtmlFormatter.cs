@@ -13,7 +13,7 @@ namespace Syrodor
 		static readonly string[] CssStyles = new string[] {
 			"body {font-family: helvetica;}",
 			"img {max-width:100%; width:auto; height:auto;}",
-			"iframe {max-width:100%;x width:auto; height:auto;}"
+			"iframe {max-width:100%; width:auto; height:auto;}"
 		};
 
 		const string ViewportMetaTag = "<meta name=\"viewport\" content=\"width = device-width\">";
@@ -21,9 +21,9 @@ namespace Syrodor
 		static Regex HeadTagPattern = new Regex("<head>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 		/// <summary>
 		/// Any digit followed by 10 to 13 digits or hyphens, so 416-555-0100 (12 characters)
-		/// matches. Digit runs inside attributes or URLs also match.
+		/// matches. Digit runs inside a tag, such as in attributes or URLs, are left alone.
 		/// </summary>
-		static Regex PhoneNumberPattern = new Regex(@"\d[\d-]{10,13}", RegexOptions.Compiled);
+		static Regex PhoneNumberPattern = new Regex(@"\d[\d-]{10,13}(?![^<]*>)", RegexOptions.Compiled);
 
 		public HtmlFormatter()
 		{
@@ -32,11 +32,10 @@ namespace Syrodor
 		public string WidthAdjustedHtml(string html, List<string> cssStyles) {
 			string stylesheetTag = string.Format(StylesheetTagFormat, string.Join("\n", cssStyles));
 
-			// The match ignores case, but Replace looks only for lowercase "<head>", so an
-			// uppercase tag gets no styles inserted.
+			// The match ignores case, and Replace looks for the tag as written.
 			var headMatch = HeadTagPattern.Match(html);
 			if(headMatch.Success) {
-				return html.Replace("<head>", string.Format("<head>\r\n{0}\r\n{1}", ViewportMetaTag, stylesheetTag));
+				return html.Replace(headMatch.Value, string.Format("<head>\r\n{0}\r\n{1}", ViewportMetaTag, stylesheetTag));
 			} else {
 				// With no head tag, a bare head opening is put in front of the whole document.
 				return string.Format("<head>\r\n{0}\r\n{1}\r\n{2}", ViewportMetaTag, stylesheetTag, html);

@@ -66,7 +66,7 @@ namespace Syrodor
         }
 
         /// <summary>
-        /// async void because OnStartCommand cannot await; exceptions other than the two caught in
+        /// async void because OnStartCommand cannot await; exceptions other than those caught in
         /// Login escape here unobserved by the caller.
         /// </summary>
         async void StudentLogin(Intent intent)
@@ -98,8 +98,8 @@ namespace Syrodor
         }
 
         /// <summary>
-        /// Publishes a start event, then exactly one of success or failure for HTTP and XML errors;
-        /// other exception types publish no outcome event.
+        /// Publishes a start event, then exactly one of success or failure for HTTP, time-out, I/O and
+        /// XML errors; other exception types publish no outcome event.
         /// </summary>
         private async Task Login(LoginRequest request)
         {
@@ -123,7 +123,7 @@ namespace Syrodor
                     PublishSuccessfulLoginEvent(session);
                 }
             }
-            catch (FailedApiRequest)
+            catch (System.Exception e) when (e is FailedApiRequest || e is TaskCanceledException || e is IOException)
             {
                 // Failure text comes from a string resource; the message differs for network
                 // errors and malformed responses.

@@ -133,6 +133,11 @@ namespace Syrodor.Fragments
 
         void OnShareButtonClicked ()
         {
+            // A tap before the course has loaded shares nothing.
+            if (course == null) {
+                return;
+            }
+
             Intent sendIntent = new Intent(Intent.ActionSend);
             sendIntent.SetType("text/plain");
 

@@ -149,7 +149,7 @@ namespace Syrodor.Fragments
 
             eventInfo = await store.FindAsync(eventId);
             TitleView.Text = eventInfo.Title;
-            DateView.Text = eventInfo.HasDate ? eventInfo.StartUTC.ToSyrodorDateString() : "TBD";
+            DateView.Text = eventInfo.HasDate ? eventInfo.Start.ToLocalTime().ToSyrodorDateString() : "TBD";
             TimeView.Text = eventInfo.HasTime ? eventInfo.Time : "TBD";
             DurationView.Text = eventInfo.HasDuration ? eventInfo.Duration : "TBD";
             LocationView.Text = eventInfo.HasLocation ? eventInfo.Location : "TBD";
@@ -159,7 +159,15 @@ namespace Syrodor.Fragments
             // still geocodes on its title alone.
             var query = string.Format("{0}, {1}", eventInfo.Title, eventInfo.Location);
 
-            var addresses = await geocoder.GetFromLocationNameAsync(query, 1);
+            System.Collections.Generic.IList<Address> addresses = null;
+            try
+            {
+                addresses = await geocoder.GetFromLocationNameAsync(query, 1);
+            }
+            catch (Java.IO.IOException)
+            {
+                // Offline or with no geocoding service, the map keeps its default position.
+            }
             Address address = addresses != null ? System.Linq.Enumerable.FirstOrDefault(addresses, a => a.HasLatitude && a.HasLongitude) : null;
             if (address != null)
             {
@@ -179,10 +187,16 @@ namespace Syrodor.Fragments
 
         /// <summary>
         /// Builds one "Label: value" line for each field the event has, and leaves out any field it
-        /// lacks. This relies on eventInfo, which is set only after the async load has finished.
+        /// lacks. This relies on eventInfo, which is set only after the async load has finished;
+        /// a tap before then shares nothing.
         /// </summary>
         private void OnShareButtonClicked()
         {
+            if (eventInfo == null)
+            {
+                return;
+            }
+
             var intent = new Intent(Intent.ActionSend);
             intent.SetType("text/plain");
 
@@ -190,7 +204,7 @@ namespace Syrodor.Fragments
             StringBuilder builder = new StringBuilder();
             if (eventInfo.HasDate)
             {
-                builder.AppendFormat("Date: {0}\n", eventInfo.StartUTC.ToSyrodorDateString());
+                builder.AppendFormat("Date: {0}\n", eventInfo.Start.ToLocalTime().ToSyrodorDateString());
             }
 
             if (eventInfo.HasDuration)

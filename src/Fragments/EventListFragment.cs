@@ -112,8 +112,8 @@ namespace Syrodor.Fragments
 
                 var e = GetItem(position);
                 holder.Title.Text = e.Title;
-                // Shows the start converted to UTC, e.g. "3:05 PM March 9".
-                holder.Date.Text = e.StartUTC.ToString("h:mm tt MMMM d");
+                // Shows the start in the device's time zone, e.g. "3:05 PM March 9".
+                holder.Date.Text = e.Start.ToLocalTime().ToString("h:mm tt MMMM d");
                 
                 return view;
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using Android.Net;
 using Android.Content;
@@ -14,7 +15,7 @@ using Android.Gms.Common;
 namespace Syrodor.Fragments
 {
     /// <summary>
-    /// Hosts a MapView and must forward the fragment lifecycle calls to it.
+    /// Hosts a MapView and must forward the fragment lifecycle calls to it, when there is one.
     /// </summary>
     public abstract class LocationFragment : BaseFragment
     {
@@ -47,10 +48,16 @@ namespace Syrodor.Fragments
         }
 
         /// <summary>
-        /// Locks scrolling so a tap opens the maps app instead of panning the map.
+        /// Locks scrolling so a tap opens the maps app instead of panning the map. Without a map
+        /// it does nothing.
         /// </summary>
         public void CenterMap(LatLng location, int zoomLevel)
         {
+            if (mapView == null)
+            {
+                return;
+            }
+
             this.location = location;
             this.zoomLevel = zoomLevel;
             Map.MapClick += viewInMaps;
@@ -80,7 +87,7 @@ namespace Syrodor.Fragments
             }
 
             StringBuilder mapUri = new StringBuilder("geo:");
-            mapUri.AppendFormat("{0},{1}", location.Latitude, location.Longitude);
+            mapUri.AppendFormat(CultureInfo.InvariantCulture, "{0},{1}", location.Latitude, location.Longitude);
 
             if (zoomLevel > 0)
             {
@@ -96,28 +103,31 @@ namespace Syrodor.Fragments
         public override void OnDestroyView()
         {
             base.OnDestroyView();
-            mapView.OnDestroy();
+            mapView?.OnDestroy();
         }
 
         public override void OnResume()
         {
             base.OnResume();
-            mapView.OnResume();
+            mapView?.OnResume();
         }
 
         public override void OnPause()
         {
 			// Detaches the click handler so that pausing does not leave a tap able to start an
 			// activity.
-			Map.MapClick -= viewInMaps;
+			if (mapView != null)
+			{
+				Map.MapClick -= viewInMaps;
+			}
             base.OnPause();
-            mapView.OnPause();
+            mapView?.OnPause();
         }
 
         public override void OnLowMemory()
         {
             base.OnLowMemory();
-            mapView.OnLowMemory();
+            mapView?.OnLowMemory();
         }
     }
 }

@@ -143,10 +143,10 @@ namespace Syrodor.Fragments
                 new DrawerMenuItem (Resource.String.Savings, Resources.GetDrawable(Resource.Drawable.ic_savings)),
             });
             menuView.Adapter = menuAdapter;
-            // Selects before UpdateLocks runs, so the first selection always sees every item
-            // unlocked.
-            SelectItem (selectedPosition);
+            // Locks are applied before the first selection, so a restored locked position opens
+            // nothing.
             UpdateLocks ();
+            SelectItem (selectedPosition);
             return menuView;
         }
 

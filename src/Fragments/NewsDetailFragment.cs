@@ -86,11 +86,14 @@ namespace Syrodor.Fragments {
 		}
 
 		void OnShareButtonClicked() {
+			// A tap before LoadArticle has finished, while article is still null, shares nothing.
+			if(article == null) {
+				return;
+			}
+
 			var intent = new Intent(Intent.ActionSend);
 			intent.SetType("text/plain");
 
-			// Throws if share is tapped before LoadArticle has finished, because article is still
-			// null.
 			var title = article.Title;
 			var text = string.Format("{0}: {1}", title, article.ShareLink);
 

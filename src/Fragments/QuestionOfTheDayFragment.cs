@@ -65,11 +65,15 @@ namespace Syrodor.Fragments {
 		}
 
 		void OnShareButtonClicked() {
+			// question is null until loading succeeds, and a tap before then shares nothing.
+			if(question == null) {
+				return;
+			}
+
 			var intent = new Intent(Intent.ActionSend);
 			intent.SetType("text/plain");
 
 			var title = "SYRODOR College Question of the Day";
-			// question is null until loading succeeds, so sharing before then throws.
 			var text = string.Format("{0}: {1}", title, question.ShareLink);
 
 			intent.PutExtra(Intent.ExtraTitle, title);

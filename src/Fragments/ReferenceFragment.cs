@@ -196,6 +196,7 @@ namespace Syrodor.Fragments
 			public void AddAll (List<SummaryRow> newRows)
 			{
 				rows.AddRange (newRows);
+				NotifyDataSetChanged ();
 			}
 
 			public SummaryRow GetRow (int position)

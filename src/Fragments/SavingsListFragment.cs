@@ -109,10 +109,12 @@ namespace Syrodor.Fragments
 
                 var savings = GetItem (position);
             
-                // When LogoUrl is null the image is left as it is, so a recycled row can keep the
-                // previous offer's logo.
+                // When LogoUrl is null the default logo is shown, so a recycled row does not keep
+                // the previous offer's logo.
                 if (savings.LogoUrl != null) {
                     viewHolder.Image.SetUrlDrawable (savings.LogoUrl, Resource.Drawable.ic_member_savings_logo);
+                } else {
+                    viewHolder.Image.SetImageResource (Resource.Drawable.ic_member_savings_logo);
                 }
 
                 return view;

@@ -67,6 +67,11 @@ namespace Syrodor.Fragments
 
 		private void OnShareButtonClicked ()
 		{
+			// A tap before the lookup has assigned the node shares nothing.
+			if (node == null) {
+				return;
+			}
+
 			var intent = new Intent (Intent.ActionSend);
 			// This MIME type narrows the chooser to e-mail apps.
 			intent.SetType ("message/rfc822");

@@ -12,14 +12,23 @@ namespace Syrodor.Services
         }
 
         /// <summary>
-        /// Downloads the latest news into the store; started and not awaited by OnStartCommand.
+        /// Downloads the latest news into the store; started and not awaited by OnStartCommand. A
+        /// failure leaves the stored news as they were.
         /// </summary>
         async void GetLatestNews()
         {
             var connection = Core.Database.Open();
             var news = new NewsSync(connection);
 
-            await news.ExecuteAsync();
+            try
+            {
+                await news.ExecuteAsync();
+            }
+            catch (System.Exception e)
+            {
+                // A failed download is written to the log rather than thrown, so it cannot end the app.
+                System.Console.WriteLine(e);
+            }
         }
 
         public override Android.OS.IBinder OnBind(Intent intent)

@@ -28,8 +28,8 @@ namespace Syrodor.Views
             var header = (View)inflater.Inflate (Resource.Layout.MainMenuHeader, null);
             AddHeaderView(header);
             var signInButton = header.FindViewById<Button>(Resource.Id.SignInButton);
-            // Forwards header clicks to OnSignInButtonClick subscribers.
-            signInButton.Click += (sender, e) => OnSignInButtonClick(sender, e);
+            // Forwards header clicks to OnSignInButtonClick subscribers, if any.
+            signInButton.Click += (sender, e) => OnSignInButtonClick?.Invoke(sender, e);
         }
 
         /// <summary>

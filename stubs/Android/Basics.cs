@@ -197,6 +197,12 @@ namespace Java.Lang
     }
 }
 
+namespace Java.IO
+{
+    // What Android's geocoder throws when it has no network or service; the stand-in's never does.
+    public class IOException : System.Exception { }
+}
+
 namespace Java.Util
 {
     public interface IEnumeration

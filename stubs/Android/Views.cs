@@ -284,6 +284,8 @@ namespace Android.Widget
             if (attrs is Attributes a && a.Raw("src") != null) Image = Resources.GetDrawable(Device.Current.Package.Reference(a.Raw("src"))).ToString();
         }
 
+        public void SetImageResource(int resId) => Image = Resources.GetDrawable(resId).ToString();
+
         internal override string Details() => Image != null ? " image " + Image : " (no image)";
     }
 

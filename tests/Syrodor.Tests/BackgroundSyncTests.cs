@@ -52,6 +52,8 @@ public class BackgroundSyncTests
     public void NewsServiceFetchesTheLatestNewsIntoTheStore()
     {
         var device = Phone.Start(withServer: false);
+        device.Do("service Syrodor.Services.NewsService");
+        Assert.Empty(device.Errors);
         Phone.UseServer(true);
 
         device.Do("service Syrodor.Services.NewsService");

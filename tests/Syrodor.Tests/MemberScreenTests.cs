@@ -88,8 +88,16 @@ public class MemberScreenTests
     public void EventsListTheFutureOnesAndTheDetailMapsAndSharesThem()
     {
         var device = SignIn();
+        // Times show in the device's zone, here 4 hours behind UTC.
+        Environment.SetEnvironmentVariable("TZ", "America/Toronto");
+        TimeZoneInfo.ClearCachedData();
+        string list, screen;
+        try { (list, screen) = (device.Do("row menu_fragment 9"), device.Do("row 0")); }
+        finally { Environment.SetEnvironmentVariable("TZ", null); TimeZoneInfo.ClearCachedData(); }
+        Assert.Contains("#date \"10:00 AM March 12\"", list);
+        Assert.Contains("#time \"10:00 AM\"", screen);
 
-        var screen = device.Do("row menu_fragment 9");
+        screen = device.Do("back");
         Assert.Contains("#title \"Standard Forms Update Seminar\"\n        TextView #date \"2:00 PM March 12\"\n      1: LinearLayout\n        TextView #title \"Market Outlook Webinar\"", screen);
         Assert.Contains("2: LinearLayout\n        TextView #title \"Realty Conference 2030\"", screen);
         Assert.DoesNotContain("Annual General Meeting", screen);

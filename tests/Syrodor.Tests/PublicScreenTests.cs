@@ -140,5 +140,11 @@ public class PublicScreenTests
         Assert.Contains("Phone: <a href=\"tel:416-555-0100\">416-555-0100</a><br>", screen);
         Assert.Contains("MapView #map camera 43.761215,-79.356449 zoom 14 (fixed), 1 marker(s) at 43.761215,-79.356449", screen);
         Assert.Contains("intent VIEW geo:43.761215,-79.356449?z=14", screen);
+
+        // A culture that writes decimals with a comma.
+        System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new("fr-FR");
+        try { screen = device.Do("map"); }
+        finally { System.Globalization.CultureInfo.DefaultThreadCurrentCulture = null; }
+        Assert.Contains("intent VIEW geo:43.761215,-79.356449?z=14", screen);
     }
 }

@@ -49,6 +49,11 @@ public class StartTests
         Assert.Contains("max-width:100%", screen);
         var page = File.ReadAllText(Path.Combine(device.DataFolder, "Documents", "html", "about_syrodor.html"));
         Assert.Contains(page.Split('\n').First(l => l.Contains("<h1>")).Trim(), screen);
+
+        var html = new HtmlFormatter().Format("<HEAD></HEAD><img src=\"/p/41655501001.png\"> 416-555-0100");
+        Assert.StartsWith("<head>\r\n<meta name=\"viewport\"", html);
+        Assert.Contains("iframe {max-width:100%; width:auto;", html);
+        Assert.EndsWith("<img src=\"/p/41655501001.png\"> <a href=\"tel:416-555-0100\">416-555-0100</a>", html);
     }
 
     [Fact]
@@ -60,6 +65,7 @@ public class StartTests
 
         Assert.Contains("toast \"Sync Failed.", screen);
         Assert.Contains("activity MainActivity", screen);
+        Assert.Contains("toast \"Missing Question of the Day\"", device.Do("drawer open", "row menu_fragment 5", "option shareButton"));
         Assert.Empty(device.Errors);
     }
 }

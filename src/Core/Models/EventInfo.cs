@@ -43,7 +43,7 @@ namespace Syrodor.Core.Models
 
         public string Time
         {
-            get { return StartUTC.ToString("hh:mm tt"); }
+            get { return Start.ToLocalTime().ToString("hh:mm tt"); }
         }
 
         /// <summary>
