@@ -195,7 +195,6 @@ namespace UrlImageViewHelper
         // the library does); a failed load keeps the default.
         public static void SetUrlDrawable(this ImageView imageView, string url, int defaultResource)
         {
-            var fallback = imageView.Resources.GetDrawable(defaultResource).ToString();
             imageView.PendingUrl = url;
             lock (cache)
                 if (url != null && cache.TryGetValue(url, out var bytes))
@@ -203,7 +202,7 @@ namespace UrlImageViewHelper
                     imageView.Image = $"{url} ({bytes.Length} bytes)";
                     return;
                 }
-            imageView.Image = fallback;
+            imageView.SetImageResource(defaultResource);
             if (string.IsNullOrEmpty(url)) return;
             var device = Android.Device.Current;
             device.Track(async () =>
