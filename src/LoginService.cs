@@ -127,11 +127,11 @@ namespace Syrodor
             {
                 // Failure text comes from a string resource; the message differs for network
                 // errors and malformed responses.
-                PublishFailedSingInEvent(Resources.GetString(2131034205));
+                PublishFailedSignInEvent(Resources.GetString(2131034205));
             }
             catch (XmlException)
             {
-                PublishFailedSingInEvent(Resources.GetString(2131034206));
+                PublishFailedSignInEvent(Resources.GetString(2131034206));
             }
             finally
             {
@@ -155,7 +155,7 @@ namespace Syrodor
             this.Bus().Publish(events);
         }
 
-        private void PublishFailedSingInEvent(string message)
+        private void PublishFailedSignInEvent(string message)
         {
             this.Bus().Publish(new SignInFailedEvent(message));
         }

@@ -110,7 +110,7 @@ namespace Syrodor
 			Subscribe<SignInSuccessfulEvent> (SignInSuccessful);
 			Subscribe<SignInFailedEvent> (SignInFailed);
 			Subscribe<ShowPasswordResetDialogEvent> (ShowPasswordResetDialog);
-			Subscribe<PasswordResetConfirmationEvent> (ConfrmPasswordReset);
+			Subscribe<PasswordResetConfirmationEvent> (ConfirmPasswordReset);
 			Subscribe<ShowDisambiguateEmailDialogEvent> (ShowDisambiguateEmailDialog);
 			// sync
 			Subscribe<SyncStartedEvent> (OnSyncStarted);
@@ -205,17 +205,17 @@ namespace Syrodor
 		{
 			// Nodes with children open as a list and leaves as an article; both use the node id as
 			// slug so sibling nodes get distinct tags.
-			var o = ev.Node;
+			var node = ev.Node;
 
-			if (o.HasChildren)
+			if (node.HasChildren)
 			{
 				// display list fragment
-				ShowFragment (SyrodorPediaListFragment.Create (o.Id), o.Id);
+				ShowFragment (SyrodorPediaListFragment.Create (node.Id), node.Id);
 			}
 			else
 			{
 				// display article fragment
-				ShowFragment (SyrodorPediaFragment.Create (o.Id), o.Id);
+				ShowFragment (SyrodorPediaFragment.Create (node.Id), node.Id);
 			}
 		}
 
@@ -274,7 +274,7 @@ namespace Syrodor
 
 		void MemberSignIn (MemberSignInEvent ev)
 		{
-			var intent = LoginService.Login (this, ev.StudentId, ev.SyrodorBoardId, ev.Password);
+			var intent = LoginService.Login (this, ev.MemberId, ev.SyrodorBoardId, ev.Password);
 			StartService (intent);
 		}
 
@@ -312,7 +312,7 @@ namespace Syrodor
 			dialog.Show (SupportFragmentManager, "disambiguate_email");
 		}
 
-		void ConfrmPasswordReset (PasswordResetConfirmationEvent ev)
+		void ConfirmPasswordReset (PasswordResetConfirmationEvent ev)
 		{
 			var title = string.Format ("Reset password {0}", ev.Success ? "successful" : "failed");
 			Alert (title, ev.Message);

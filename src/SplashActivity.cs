@@ -61,9 +61,9 @@ namespace Syrodor
 		private async Task WaitForSplashScreenDelay()
 		{
 			// keep the splash screen visible for at least the configured delay
-			var action = Settings.SplashScreenDelay;
+			var minimumDelay = Settings.SplashScreenDelay;
 			var lifetime = DateTime.Now - createTime;
-			var delay = action - lifetime;
+			var delay = minimumDelay - lifetime;
 			// Clamped to zero: if install took longer than the configured delay, the difference is
 			// negative. Example: delay 3000 ms, lifetime 1200 ms gives 1800 ms; lifetime 4000 ms
 			// gives 0.

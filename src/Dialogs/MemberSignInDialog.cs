@@ -17,7 +17,7 @@ namespace Syrodor.Dialogs
 		/// </summary>
 		BoardAdapter boardAdapter;
 
-		public EditText StudentIdTextView
+		public EditText MemberIdTextView
 		{
 			get { return Dialog.FindViewById<EditText> (Resource.Id.student_id); }
 		}
@@ -56,7 +56,7 @@ namespace Syrodor.Dialogs
 
 		void OnOkayClick (object sender, DialogClickEventArgs args)
 		{
-			var studentId = StudentIdTextView.Text;
+			var memberId = MemberIdTextView.Text;
 			var password = PasswordTextView.Text;
 			// SelectedItemPosition indexes the static board list directly. Position 0 is the
 			// placeholder entry.
@@ -65,11 +65,11 @@ namespace Syrodor.Dialogs
 			// All three values must be non-empty. The placeholder's empty id blocks sign-in until
 			// a real board is picked. When any value is empty, nothing is published, yet the OK
 			// button still closes the dialog.
-			if (studentId.Equals(string.Empty) == false &&
+			if (memberId.Equals(string.Empty) == false &&
 				password.Equals(string.Empty) == false &&
 				board.Id.Equals(string.Empty) == false)
 			{
-				this.Publish(new MemberSignInEvent(studentId, board.Id, password));
+				this.Publish(new MemberSignInEvent(memberId, board.Id, password));
 				this.LogEvent("Login");
 			}
 		}

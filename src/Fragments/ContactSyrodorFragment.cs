@@ -22,7 +22,7 @@ namespace Syrodor.Fragments {
 		/// </summary>
 		LatLng OfficeLocation = new LatLng(43.761215, -79.356449);
 
-		string AboutSyrodorPath { get { return new PathHelper().HtmlFile("contact_syrodor.html"); } }
+		string ContactSyrodorPath { get { return new PathHelper().HtmlFile("contact_syrodor.html"); } }
 
 		protected override int ActionBarTitle {
 			get { return Resource.String.about_contact_syrodor; }
@@ -54,7 +54,7 @@ namespace Syrodor.Fragments {
 		/// Fire-and-forget load; a file read failure is not caught here.
 		/// </summary>
 		async void PopulateBodyText(WebView bodyView) {
-			var bodyHtml = await ReadStringAsync(AboutSyrodorPath);
+			var bodyHtml = await ReadStringAsync(ContactSyrodorPath);
 			bodyView.LoadHtml(bodyHtml);
 		}
 

@@ -98,9 +98,9 @@ namespace Syrodor.Fragments
             CourseSummaryText.Text = course.CourseSummary;
 		}
 
-        void SetTextOrHide(int labelResId, int resourceId, string value) {
+        void SetTextOrHide(int labelResId, int valueResId, string value) {
             var label = View.FindViewById(labelResId);
-            var text = View.FindViewById<TextView>(resourceId);
+            var text = View.FindViewById<TextView>(valueResId);
 
             if (value == null) {
                 label.Visibility = ViewStates.Gone;

@@ -208,10 +208,10 @@ namespace Syrodor.Fragments
 					SessionId = session.Id,
 					RenewalDate = renewalDate.Ticks
                 };
-                var json = new ApiParser<string>();
+                var parser = new ApiParser<string>();
 				var resp = await request.PutAsync();
 				using (var stream = await resp.Content.ReadAsStreamAsync()) {
-					json.Parse(stream);
+					parser.Parse(stream);
 				}
 			}
 

@@ -60,7 +60,7 @@ namespace Syrodor.Fragments
 
             this.location = location;
             this.zoomLevel = zoomLevel;
-            Map.MapClick += viewInMaps;
+            Map.MapClick += ViewInMaps;
             Map.UiSettings.ScrollGesturesEnabled = false;
             // The marker is added on every camera change, so during the animation it may be added
             // more than once at the same spot.
@@ -78,7 +78,7 @@ namespace Syrodor.Fragments
         /// Builds a geo: URI. For example, 51.5,-0.1 at zoom 15 gives "geo:51.5,-0.1?z=15", and a
         /// zoom of 0 or less leaves out "?z=".
         /// </summary>
-        public void viewInMaps(object sender, GoogleMap.MapClickEventArgs e)
+        public void ViewInMaps(object sender, GoogleMap.MapClickEventArgs e)
         {
             // A tap before CenterMap has run does nothing.
             if (location == null)
@@ -118,7 +118,7 @@ namespace Syrodor.Fragments
 			// activity.
 			if (mapView != null)
 			{
-				Map.MapClick -= viewInMaps;
+				Map.MapClick -= ViewInMaps;
 			}
             base.OnPause();
             mapView?.OnPause();

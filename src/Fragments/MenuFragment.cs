@@ -13,7 +13,6 @@ using Syrodor.Core.Stores;
 using Syrodor.Core.Sync;
 using Syrodor.Views;
 
-using ViewUtilities = Android.Support.V4.View.ViewCompat;
 using AndroidNetUri = Android.Net.Uri;
 using AndroidConfiguration = Android.Content.Res.Configuration;
 using ActionBarDrawerToggle = Android.Support.V4.App.ActionBarDrawerToggle;
@@ -117,7 +116,7 @@ namespace Syrodor.Fragments
                 selectedPosition = savedInstanceState.GetInt (NavigationDrawerPosition);
                 // Remembers that state was restored, so SetUp does not force the drawer open again
                 // after a rotation.
-                this.savedInstanceState = true;
+                fromSavedInstanceState = true;
             }
         }
 
@@ -171,7 +170,7 @@ namespace Syrodor.Fragments
 
             // Opens the drawer on first use only, until the learned-drawer preference is set, and
             // never when restoring state.
-            if (!userLearnedDrawer && !savedInstanceState) {
+            if (!userLearnedDrawer && !fromSavedInstanceState) {
                 this.drawerLayout.OpenDrawer(containerView);
             }
 
@@ -353,7 +352,7 @@ namespace Syrodor.Fragments
         private int selectedPosition = 2;
         private MenuAdapter menuAdapter;
         private View containerView;
-        private bool savedInstanceState;
+        private bool fromSavedInstanceState;
 
         public bool userLearnedDrawer;
         public Session CurrentSession;

@@ -107,11 +107,11 @@ namespace Syrodor.Fragments
 
 		public void OnCourseFilterSelected (object sender, AdapterView.ItemClickEventArgs args)
 		{
-			var course = adapter.GetItem(args.Position);
+			var summary = adapter.GetItem(args.Position);
 
 			// A segment with no courses opens nothing when tapped.
-			if (course.CourseCount > 0) {
-				Publish (new ShowCourseListEvent (course.CourseSegment, UserId));
+			if (summary.CourseCount > 0) {
+				Publish (new ShowCourseListEvent (summary.CourseSegment, UserId));
 			}
 		}
 

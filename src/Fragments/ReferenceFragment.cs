@@ -78,7 +78,7 @@ namespace Syrodor.Fragments
 			legalForumAdapter = new LegalForumAdapter (context);
 			legalForumView = new SyrodorListView (context);
 			legalForumView.Adapter = legalForumAdapter;
-			legalForumView.ItemClick += OnForumSectionclicked;
+			legalForumView.ItemClick += OnForumSectionClicked;
 			flipper.AddView (legalForumView);
 
 			oreapediaAdapter = new SyrodorPediaAdapter (context);
@@ -97,7 +97,7 @@ namespace Syrodor.Fragments
 		public override void OnDestroyView ()
 		{
 			clauseListView.ItemClick -= OnCategorySelected;
-			legalForumView.ItemClick -= OnForumSectionclicked;
+			legalForumView.ItemClick -= OnForumSectionClicked;
 			oreapediaListView.ItemClick -= OnOreapediaClicked;
 			base.OnDestroyView ();
 		}
@@ -109,7 +109,7 @@ namespace Syrodor.Fragments
 			this.LogEvent ("Clauses");
 		}
 
-		private void OnForumSectionclicked (object sender, AdapterView.ItemClickEventArgs e)
+		private void OnForumSectionClicked (object sender, AdapterView.ItemClickEventArgs e)
 		{
 			var row = legalForumAdapter.GetRow (e.Position);
 			this.Publish (new ShowForumSectionEvent (row.SectionId));

@@ -32,7 +32,7 @@ namespace Syrodor.Fragments
             refreshButtonHandler = new RefreshButtonHandler<VideoSync>(Activity, this);
             adapter = new Adapter(Activity);
             view.Adapter = adapter;
-            view.ItemClick += ShowArticle;
+            view.ItemClick += ShowVideo;
 
             // Called on every view creation, so the list is refilled each time the fragment's view
             // is rebuilt.
@@ -52,7 +52,7 @@ namespace Syrodor.Fragments
             adapter.AddAll (items);
         }
 
-        void ShowArticle (object sender, AdapterView.ItemClickEventArgs e)
+        void ShowVideo (object sender, AdapterView.ItemClickEventArgs e)
         {
             // The list has no header view, so the click position indexes the adapter directly.
             var item = adapter.GetItem (e.Position);

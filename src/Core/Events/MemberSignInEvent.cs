@@ -2,12 +2,12 @@ namespace Syrodor.Core.Events
 {
 	public class MemberSignInEvent : EmptySenderEvent
 	{
-		public string StudentId { get; set; }
+		public string MemberId { get; set; }
 		public string SyrodorBoardId { get; set; }
 		public string Password { get; set; }
 
-		public MemberSignInEvent(string studentId, string syrodorBoardId, string password) {
-			StudentId = studentId;
+		public MemberSignInEvent(string memberId, string syrodorBoardId, string password) {
+			MemberId = memberId;
 			SyrodorBoardId = syrodorBoardId;
 			Password = password;
 		}

@@ -25,27 +25,27 @@ namespace Syrodor.Core.Installers
             // The connection field is only valid inside this using block.
             using (connection = Database.Open())
             {
-                EnsureExists<User>();
-                EnsureExists<Session>();
-                EnsureExists<Choice>();
-                EnsureExists<Question>();
-                EnsureExists<NewsItem>();
-                EnsureExists<EventInfo>();
-                EnsureExists<Course>();
-                EnsureExists<Video>();
-                EnsureExists<Savings>();
-                EnsureExists<SyrodorPedia>();
-                EnsureExists<CacheInfo>();
-                EnsureExists<Clause>();
-                EnsureExists<Category>();
-                EnsureExists<Heading>();
-                EnsureExists<Section>();
-                EnsureExists<LegalQuestion>();
+                RecreateTable<User>();
+                RecreateTable<Session>();
+                RecreateTable<Choice>();
+                RecreateTable<Question>();
+                RecreateTable<NewsItem>();
+                RecreateTable<EventInfo>();
+                RecreateTable<Course>();
+                RecreateTable<Video>();
+                RecreateTable<Savings>();
+                RecreateTable<SyrodorPedia>();
+                RecreateTable<CacheInfo>();
+                RecreateTable<Clause>();
+                RecreateTable<Category>();
+                RecreateTable<Heading>();
+                RecreateTable<Section>();
+                RecreateTable<LegalQuestion>();
                 return true;
             }
         }
 
-        private void EnsureExists<T>()
+        private void RecreateTable<T>()
         {
             // Dropping first means Install always empties these tables. Any existing rows are
             // lost.

@@ -17,12 +17,11 @@ namespace Syrodor.Core.Parsers
         {
             var serializer = new DataContractJsonSerializer (typeof (ApiResponse<List<Email>>));
             var response = (ApiResponse<List<Email>>)serializer.ReadObject (stream);
-            var fpRequest = new ForgotPasswordResponse (response.Data);
 
             return new ApiResponse<ForgotPasswordResponse> {
                 Success = response.Success,
                 Message = response.Message,
-                Data = fpRequest
+                Data = new ForgotPasswordResponse (response.Data)
             };
         }
     }

@@ -24,15 +24,15 @@ namespace Syrodor.Core.Parsers
         {
             var serializer = new DataContractJsonSerializer(typeof(ApiResponse<List<KeyValuePair<Heading, Section[]>>>));
 
-            var customers = serializer.ReadObject(stream) as ApiResponse<List<KeyValuePair<Heading, Section[]>>>;
+            var forumResponse = serializer.ReadObject(stream) as ApiResponse<List<KeyValuePair<Heading, Section[]>>>;
 
             var legalForum = new ApiResponse<LegalForum>();
 
             // If deserialization returns null, this line throws NullReferenceException before the
             // success flag is checked.
-            legalForum.Data = new LegalForum(customers.Data);
-            legalForum.Message = customers.Message;
-            legalForum.Success = customers.Success;
+            legalForum.Data = new LegalForum(forumResponse.Data);
+            legalForum.Message = forumResponse.Message;
+            legalForum.Success = forumResponse.Success;
 
             return legalForum;
         }

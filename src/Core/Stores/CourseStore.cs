@@ -54,11 +54,11 @@ namespace Syrodor.Core.Stores
 			return Db.Table<Course>().Where(c => c.Id.Equals(courseId)).SingleOrDefault();
 		}
 
-		public async Task<int> InsertOrUpdateAllAsync(Course[] courses)
+		public async Task<int> ReplaceAllAsync(Course[] courses)
 		{
 			var result = 0;
 			await Task.Run(() => Db.RunInTransaction(() => {
-				result = this.InsertOrUpdateAll(courses);
+				result = this.ReplaceAll(courses);
 			}));
 			return result;
 		}
@@ -72,7 +72,7 @@ namespace Syrodor.Core.Stores
 
 		#region Private Methods
 
-		private int InsertOrUpdateAll(Course[] courses)
+		private int ReplaceAll(Course[] courses)
 		{
 			Db.DeleteAll<Course>();
 			return Db.InsertAll(courses);

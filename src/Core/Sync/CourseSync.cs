@@ -86,7 +86,7 @@ namespace Syrodor.Core.Sync
         private async Task SaveCourses (CourseHistory courseHistory)
         {
             var store = new CourseStore (connection);
-            int count = await store.InsertOrUpdateAllAsync (courseHistory.Courses);
+            await store.ReplaceAllAsync (courseHistory.Courses);
         }
 
         public override void Cancel()

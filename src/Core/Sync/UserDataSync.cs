@@ -32,8 +32,8 @@ namespace Syrodor.Core.Sync {
                 var forum = new ForumSync (connection, session);
                 await forum.ExecuteAsync ();
 
-                var syrodor = new SyrodorPediaSync (connection, session);
-                await syrodor.ExecuteAsync ();
+                var syrodorPedia = new SyrodorPediaSync (connection, session);
+                await syrodorPedia.ExecuteAsync ();
             }
         }
     }
