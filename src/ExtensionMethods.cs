@@ -40,12 +40,12 @@ namespace Syrodor
 		/// </summary>
 		public static void Publish<T>(this Android.Support.V4.App.Fragment fragment, T ev) where T : class, ITinyMessage
 		{
-			((fragment.Activity as Activity).Application as SyrodorApplication).Bus.Publish(ev);
+			(fragment.Activity.Application as SyrodorApplication).Bus.Publish(ev);
 		}
 
 		public static ITinyMessengerHub Bus(this Android.Support.V4.App.Fragment fragment)
 		{
-			return ((fragment.Activity as Activity).Application as SyrodorApplication).Bus;
+			return (fragment.Activity.Application as SyrodorApplication).Bus;
 		}
 
 		public static ITinyMessengerHub Bus(this Service service)

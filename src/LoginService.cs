@@ -151,8 +151,7 @@ namespace Syrodor
 
         private void PublishSuccessfulLoginEvent(Session session)
         {
-            var events = new SignInSuccessfulEvent(session);
-            this.Bus().Publish(events);
+            this.Bus().Publish(new SignInSuccessfulEvent(session));
         }
 
         private void PublishFailedSignInEvent(string message)

@@ -433,9 +433,7 @@ namespace Syrodor
 				currentTag = null;
 			} else {
 				// take detected change at 'our' index and store it
-				var changed = manager.GetBackStackEntryAt (count - 1);
-				var changedTag = changed.Name;
-				currentTag = changedTag;
+				currentTag = manager.GetBackStackEntryAt (count - 1).Name;
 			}
 		}
 	

@@ -52,9 +52,7 @@ namespace Syrodor.Dialogs
 
 			// Android months run 0 to 11 and DateTime months run 1 to 12, hence the minus one here
 			// and the plus one in OnDateSet.
-			var datePickerDialog =
-				new DatePickerDialog(Activity, this, SelectedDate.Year, SelectedDate.Month - 1, SelectedDate.Day);
-			return datePickerDialog;
+			return new DatePickerDialog(Activity, this, SelectedDate.Year, SelectedDate.Month - 1, SelectedDate.Day);
 		}
 
 		public void OnDateSet(DatePicker view, int year, int monthOfYear, int dayOfMonth)

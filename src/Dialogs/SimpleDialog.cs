@@ -36,8 +36,7 @@ namespace Syrodor.Dialogs
 
             // Title wins when given; otherwise the resource ID is used, which is 0 if the string
             // constructor was not called.
-            var progressDialog = Title == null ? builder.SetTitle (TitleId) : builder.SetTitle (Title);
-            return progressDialog.Create ();
+            return (Title == null ? builder.SetTitle (TitleId) : builder.SetTitle (Title)).Create ();
         }
 
         public void OkButtonClicked (object sender, DialogClickEventArgs args) {} 

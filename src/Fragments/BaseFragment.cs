@@ -49,7 +49,7 @@ namespace Syrodor.Fragments
         private ITinyMessengerHub Bus 
 		{
 			// Only valid while attached, since Activity is null otherwise.
-			get { return (((Android.App.Activity)Activity).Application as SyrodorApplication).Bus;}
+			get { return (Activity.Application as SyrodorApplication).Bus;}
 		}
 
         readonly List<TinyMessageSubscriptionToken> subscriptions =

@@ -93,7 +93,7 @@ namespace Syrodor.Fragments
 			intent.PutExtra (Intent.ExtraSubject, title);
 			intent.PutExtra (Intent.ExtraText, Html.FromHtml (content).ToString ());
 			// Same plain text under the HTML key, for apps that read only that extra.
-			intent.PutExtra ("android.intent.extra.HTML_TEXT", Html.FromHtml (content).ToString ());
+			intent.PutExtra (Intent.ExtraHtmlText, Html.FromHtml (content).ToString ());
 
 			StartActivity (Intent.CreateChooser (intent, "Share"));
 		}

@@ -70,7 +70,7 @@ namespace Syrodor.Fragments
                Map.AddMarker(new MarkerOptions().SetPosition(location));
 
            };
-            CameraUpdate cameraLocation = CameraUpdateFactory.NewLatLngZoom(location, (float) zoomLevel);
+            CameraUpdate cameraLocation = CameraUpdateFactory.NewLatLngZoom(location, zoomLevel);
             Map.AnimateCamera(cameraLocation);
         }
 

@@ -156,7 +156,7 @@ namespace Syrodor.Fragments
 
         public void SetUp (int fragmentId, DrawerLayout drawerLayout)
         {
-            containerView = ((Activity)Activity).FindViewById (fragmentId);
+            containerView = Activity.FindViewById (fragmentId);
             this.drawerLayout = drawerLayout;
 
             this.drawerLayout.SetDrawerShadow (Resource.Drawable.drawer_shadow, (int) GravityFlags.Left);
@@ -329,15 +329,11 @@ namespace Syrodor.Fragments
         {
             bool loggedOut = !CurrentSession.IsLoggedIn;
             // Index by adapter constant, with no header offset.
-            var item6 = menuAdapter.GetItem(MyPortfolioLite);
-            item6.Locked = loggedOut;
-            var item7 = menuAdapter.GetItem(Reference);
+            menuAdapter.GetItem(MyPortfolioLite).Locked = loggedOut;
             // Reference needs a signed-in member. The other locked items only need a sign-in.
-            item7.Locked = !(CurrentSession.IsLoggedIn && CurrentSession.User.IsSyrodorMember);
-            var item8 = menuAdapter.GetItem(Events);
-            item8.Locked = loggedOut;
-            var item9 = menuAdapter.GetItem(Savings);
-            item9.Locked = loggedOut;
+            menuAdapter.GetItem(Reference).Locked = !(CurrentSession.IsLoggedIn && CurrentSession.User.IsSyrodorMember);
+            menuAdapter.GetItem(Events).Locked = loggedOut;
+            menuAdapter.GetItem(Savings).Locked = loggedOut;
             // Forces GetView to redraw the lock icons and the enabled state.
             menuAdapter.NotifyDataSetChanged ();
         }

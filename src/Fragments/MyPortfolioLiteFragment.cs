@@ -73,7 +73,7 @@ namespace Syrodor.Fragments
 			// Zip pairs the two arrays by position: segment1_title with 1, and so on through 4.
 			// Both arrays must stay the same length and order.
 			var titles = new [] { Resource.String.segment1_title, Resource.String.segment2_title, Resource.String.segment3_title, Resource.String.segment4_title };
-			var segments = new [] { 1, 2, 3, 4 };
+			var segments = new [] { Segment.PRE_REGISTRATION, Segment.ARTICLING, Segment.BROKERAGE, Segment.CONTINUING_EDUCATION };
 
 			return titles.Zip(segments, CourseSegmentSummary.Create).ToArray();
 		}

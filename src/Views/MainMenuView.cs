@@ -25,7 +25,7 @@ namespace Syrodor.Views
             ChoiceMode = ChoiceMode.Single;
             var inflater = LayoutInflater.From(context);
             // Inflated with no parent, so AddHeaderView supplies the list's layout params.
-            var header = (View)inflater.Inflate (Resource.Layout.MainMenuHeader, null);
+            var header = inflater.Inflate (Resource.Layout.MainMenuHeader, null);
             AddHeaderView(header);
             var signInButton = header.FindViewById<Button>(Resource.Id.SignInButton);
             // Forwards header clicks to OnSignInButtonClick subscribers, if any.

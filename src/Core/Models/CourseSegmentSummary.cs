@@ -30,7 +30,7 @@ namespace Syrodor.Core.Models
         /// </summary>
         public bool EnabledFor(User user)
         {
-            if (CourseSegment == 4) return user.IsSyrodorMember;
+            if (CourseSegment == Segment.CONTINUING_EDUCATION) return user.IsSyrodorMember;
             return CourseCount > 0;
         }
     }

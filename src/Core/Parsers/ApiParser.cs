@@ -48,9 +48,7 @@ namespace Syrodor.Core.Parsers
         {
             var serializer = new DataContractJsonSerializer(typeof(ApiResponse<T>));
             
-            var apiResponse = serializer.ReadObject(stream) as ApiResponse<T>;
-
-            return apiResponse;
+            return serializer.ReadObject(stream) as ApiResponse<T>;
         }
     }
 }

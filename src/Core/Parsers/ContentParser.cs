@@ -18,15 +18,11 @@ namespace Syrodor.Core.Parsers
         /// </returns>
         public override string Parse(Stream stream)
         {
-            var content = string.Empty;
-
             using (var reader = new StreamReader(stream))
             {
                 // An empty stream yields an empty string, not null.
-                content = reader.ReadToEnd();
+                return reader.ReadToEnd();
             }
-
-            return content;
         }
     }
 }

@@ -29,15 +29,13 @@ namespace Syrodor.Core.Parsers
 
             var response = serializer.ReadObject(stream) as YouTubeResponse;
 
-            var videos = new ApiResponse<Video[]>
+            return new ApiResponse<Video[]>
                 {
                     Success = true,
                     Message = string.Empty,
 
                     Data = response.data.items.Select(i => i.video).ToArray()
                 };
-
-            return videos;
         }
     }
 

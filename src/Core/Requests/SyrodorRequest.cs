@@ -49,10 +49,10 @@ namespace Syrodor.Core.Requests
         {
             // Sets the timeout on WebClient rather than on the client argument; the constructor
             // passes WebClient, so the two are the same object there.
-            WebClient.Timeout = TimeSpan.FromSeconds(120);
+            WebClient.Timeout = TimeSpan.FromSeconds(Settings.HttpTimeout);
             var headers = client.DefaultRequestHeaders;
 
-            headers.Add("x-syrodor-application", "android");
+            headers.Add("x-syrodor-application", Settings.SyrodorApplicationHeader);
             headers.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
         }
 
@@ -65,8 +65,7 @@ namespace Syrodor.Core.Requests
         {
             try
             {
-                var uri = RequestUri;
-                return await WebClient.GetStreamAsync(uri);
+                return await WebClient.GetStreamAsync(RequestUri);
             }
             catch (Exception ex) when (ex is WebException || ex is HttpRequestException)
             {

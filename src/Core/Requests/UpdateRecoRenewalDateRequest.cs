@@ -26,8 +26,7 @@ namespace Syrodor.Core.Requests
 			try
 			{
 				var content = new StringContent(RenewalDate.ToString());
-				var response = await WebClient.PutAsync(RequestUri, content);
-				return response;
+				return await WebClient.PutAsync(RequestUri, content);
 			}
 			catch (Exception exc) when (exc is System.Net.WebException || exc is HttpRequestException)
 			{

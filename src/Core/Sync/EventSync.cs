@@ -28,8 +28,7 @@ namespace Syrodor.Core.Sync
             // LastUpdate bounds the query, so a fresh install with no last update asks for
             // everything.
             request = new EventRequest(LastUpdate);
-            var stream = await request.GetStreamAsync();
-            return stream;
+            return await request.GetStreamAsync();
         }
 
         public override async Task ProcessAsync(Stream stream)

@@ -27,8 +27,7 @@ namespace Syrodor.Core.Sync
             // Stored in a field so Cancel can abort it; calling Cancel before this point has no
             // request to act on.
             request = new QuestionRequest();
-            var stream = await request.GetStreamAsync();
-            return stream;
+            return await request.GetStreamAsync();
         }
 
         public override async Task ProcessAsync(Stream stream)

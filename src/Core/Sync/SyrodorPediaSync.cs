@@ -48,9 +48,7 @@ namespace Syrodor.Core.Sync
 			PathHelper pathHelper = new PathHelper();
 			// The file is opened on each call and never downloaded; the caller owns the returned
 			// stream and must dispose it.
-			var stream = File.OpenRead(pathHelper.JsonFile(JsonFilePath));
-
-			return stream;
+			return File.OpenRead(pathHelper.JsonFile(JsonFilePath));
 		}
 
 		/// <summary>
@@ -69,8 +67,7 @@ namespace Syrodor.Core.Sync
 		static async Task<SyrodorPedia> Parse(Stream stream)
 		{
 			var parser = new SyrodorPediaParser();
-			var entities = await parser.ParseAsync(stream);
-			return entities;
+			return await parser.ParseAsync(stream);
 		}
 
 		public override void Cancel()

@@ -26,8 +26,7 @@ namespace Syrodor.Core.Sync
             // The request is kept in a field so that Cancel can reach the download that is in
             // flight.
             request = new VideoRequest();
-            var stream = await request.GetStreamAsync();
-            return stream;
+            return await request.GetStreamAsync();
         }
 
         public override async Task ProcessAsync(Stream stream)
