@@ -1,4 +1,4 @@
-namespace Core.Parsers
+namespace Syrodor.Core.Parsers
 {
     using Android.Net;
     using System.Runtime.Serialization.Json;
