@@ -149,7 +149,7 @@ namespace Syrodor.Fragments
 
             eventInfo = await store.FindAsync(eventId);
             TitleView.Text = eventInfo.Title;
-            DateView.Text = eventInfo.HasDate ? eventInfo.Start.ToLocalTime().ToSyrodorDateString() : "TBD";
+            DateView.Text = eventInfo.HasDate ? eventInfo.StartLocal.ToSyrodorDateString() : "TBD";
             TimeView.Text = eventInfo.HasTime ? eventInfo.Time : "TBD";
             DurationView.Text = eventInfo.HasDuration ? eventInfo.Duration : "TBD";
             LocationView.Text = eventInfo.HasLocation ? eventInfo.Location : "TBD";
@@ -204,7 +204,7 @@ namespace Syrodor.Fragments
             StringBuilder builder = new StringBuilder();
             if (eventInfo.HasDate)
             {
-                builder.AppendFormat("Date: {0}\n", eventInfo.Start.ToLocalTime().ToSyrodorDateString());
+                builder.AppendFormat("Date: {0}\n", eventInfo.StartLocal.ToSyrodorDateString());
             }
 
             if (eventInfo.HasDuration)

@@ -113,7 +113,7 @@ namespace Syrodor.Fragments
                 var e = GetItem(position);
                 holder.Title.Text = e.Title;
                 // Shows the start in the device's time zone, e.g. "3:05 PM March 9".
-                holder.Date.Text = e.Start.ToLocalTime().ToString("h:mm tt MMMM d");
+                holder.Date.Text = e.StartLocal.ToString("h:mm tt MMMM d");
                 
                 return view;
             }

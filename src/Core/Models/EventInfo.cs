@@ -43,16 +43,16 @@ namespace Syrodor.Core.Models
 
         public string Time
         {
-            get { return Start.ToLocalTime().ToString("hh:mm tt"); }
+            get { return StartLocal.ToString("hh:mm tt"); }
         }
 
         /// <summary>
-        /// ToUniversalTime treats an Unspecified kind as local time, so the result depends on the
-        /// device time zone.
+        /// The start in the device time zone, for display; ToLocalTime treats an Unspecified kind
+        /// as UTC.
         /// </summary>
-        public DateTime StartUTC
+        public DateTime StartLocal
         {
-            get { return Start.ToUniversalTime(); }
+            get { return Start.ToLocalTime(); }
         }
 
         public DateTime EndUTC
